@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Zalsatix.Controls.ProjectManagement
+{
+    /// <summary>
+    /// The start: stands in for the host program. One main window whose menu lists the module's entries.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(CreateMainWindow());
+        }
+
+        /// <summary>The entries of the module: caption, and the form with the GNFLAG the host sets before Load.</summary>
+        internal static readonly KeyValuePair<string, Func<Form>>[] Entries = new KeyValuePair<string, Func<Form>>[]
+        {
+        };
+
+        internal static Form CreateMainWindow()
+        {
+            Form main = new Form();
+            main.Text = "融资租赁";
+            main.IsMdiContainer = true;
+            main.WindowState = FormWindowState.Maximized;
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem module = new ToolStripMenuItem("融资租赁");
+            foreach (KeyValuePair<string, Func<Form>> entry in Entries)
+            {
+                Func<Form> create = entry.Value;
+                module.DropDownItems.Add(entry.Key, null, delegate { OpenEntry(main, create()); });
+            }
+            menu.Items.Add(module);
+            main.MainMenuStrip = menu;
+            main.Controls.Add(menu);
+            return main;
+        }
+
+        internal static Form OpenEntry(Form main, Form f)
+        {
+            f.MdiParent = main;
+            f.Show();
+            return f;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in back end: database access of the services (PostgreSQL through Npgsql).
+using System;
+using System.Data;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace RZZLServer
+{
+    internal static class Db
+    {
+        public static NpgsqlConnection Open()
+        {
+            NpgsqlConnection connection = new NpgsqlConnection(Environment.GetEnvironmentVariable("RZZL_DB"));
+            connection.Open();
+            return connection;
+        }
+
+        /// <summary>Runs a select; the values are bound as @p0, @p1 …; column names come back upper-case.</summary>
+        public static DataTable Query(NpgsqlConnection connection, string sql, params object[] args)
+        {
+            DataTable table = new DataTable("Table");
+            using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(Command(connection, sql, args)))
+                adapter.Fill(table);
+            foreach (DataColumn column in table.Columns)
+                column.ColumnName = column.ColumnName.ToUpperInvariant();
+            return table;
+        }
+
+        public static int Execute(NpgsqlConnection connection, string sql, params object[] args)
+        {
+            using (NpgsqlCommand command = Command(connection, sql, args))
+                return command.ExecuteNonQuery();
+        }
+
+        private static NpgsqlCommand Command(NpgsqlConnection connection, string sql, object[] args)
+        {
+            NpgsqlCommand command = new NpgsqlCommand(sql, connection);
+            for (int i = 0; args != null && i < args.Length; i++)
+            {
+                NpgsqlParameter parameter = new NpgsqlParameter("p" + i, args[i] ?? DBNull.Value);
+                if (args[i] is string)
+                    parameter.NpgsqlDbType = NpgsqlDbType.Unknown;   // the server infers the column's type
+                command.Parameters.Add(parameter);
+            }
+            return command;
+        }
+    }
+}
