@@ -61,7 +61,7 @@ case "${1:-}" in
 test)
     build
     start_pg
-    runuser -u postgres -- dropdb --if-exists rzzl_test
+    runuser -u postgres -- dropdb --if-exists --force rzzl_test
     create_db rzzl_test
     setup_printer
     start_server rzzl_test

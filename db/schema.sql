@@ -88,3 +88,9 @@ LEFT JOIN zjxdlx lx ON lx.zjxdlx_jgnm = h.zjrzzlht_jgnm AND lx.zjxdlx_lxbh = h.z
 LEFT JOIN zjbzzd bz ON bz.f_bzbh = h.zjrzzlht_bzbh
 LEFT JOIN zjjgzd jg ON jg.f_nm = h.zjrzzlht_jgnm
 LEFT JOIN zjxmzd xm ON xm.f_nm = h.zjrzzlht_xmbh;
+
+-- Documents kept for a bill (单据): module, function and bill number identify the bill; the file is base64 text.
+CREATE TABLE zjdjfj (
+  zjdjfj_nm varchar(36) PRIMARY KEY DEFAULT lpad(nextval('zj_nm_seq')::text, 12, '0'),
+  zjdjfj_mkid varchar(20), zjdjfj_gnid varchar(50), zjdjfj_djnm varchar(100), zjdjfj_dwnm varchar(36),
+  zjdjfj_wjmc varchar(200), zjdjfj_nr text, zjdjfj_scr varchar(50), zjdjfj_scrq varchar(8));

@@ -244,7 +244,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     // copied.
                     this.txt_SBMC.Focus();
                     this.memo_bz.Focus();
-                    if (System.Convert.ToDouble(this.overdueRateEdit.Text) <= 0 && !this.overdueRateCheck.Checked)
+                    if (!this.overdueRateCheck.Checked && (this.overdueRateEdit.Text.Trim() == "" || System.Convert.ToDouble(this.overdueRateEdit.Text) <= 0))
                         contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_YQLV"] = "0.0000";
                     // EndEdit commits the row's pending edit. Without it, the copy taken next may
                     // miss the last typed value.
@@ -731,7 +731,9 @@ namespace Zalsatix.Controls.ProjectManagement
                         }
                         else if ((result == DialogResult.No))
                         {
-                            contractDataSet.RejectChanges();
+                            // The edits were accepted above, so they are discarded by going back to the baseline.
+                            contractDataSet.Tables[0].Rows.Clear();
+                            contractDataSet.Tables[0].Rows.Add(UI_DS_OLD.Tables[0].Rows[0].ItemArray);
                             // Calls the contract-number change handler with a null sender and null
                             // args, so that handler must accept nulls.
                             this.txt_htbh_EditValueChanged(null, null);

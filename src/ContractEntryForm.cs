@@ -37,6 +37,7 @@ namespace Zalsatix.Controls.ProjectManagement
         private CompanyHelp Companyhelp = new CompanyHelp();        //收款单位
         private Zalsatix.ZJGL.Client.PublicCom.Help.AccountHelp accountHelp = new Zalsatix.ZJGL.Client.PublicCom.Help.AccountHelp();  //账号帮助
         private BankHelp bankhelp = new BankHelp();
+        private ProjectHelp projct;
         #endregion
 
         public ContractEntryForm()
@@ -54,7 +55,8 @@ namespace Zalsatix.Controls.ProjectManagement
         /// <summary>
         /// Web服务对象
         /// </summary>
-        public ZJGL_RZZL_HTWebSer webObj
+        private global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer _server;
+        public global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer webObj
         {
             get
             {
@@ -63,7 +65,7 @@ namespace Zalsatix.Controls.ProjectManagement
                 if (_server == null)
                 {
                     _server =
-                        new ZJGL_RZZL_HTWebSer();
+                        new global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer();
                     _server.Url = ClientURLReset.ResetService(_server);
                 }
                 return _server;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Zalsatix.ZJGL.Client.PublicCom;
 
 namespace Zalsatix.Controls.ProjectManagement
 {
@@ -13,13 +14,20 @@ namespace Zalsatix.Controls.ProjectManagement
         private static void Main()
         {
             Application.EnableVisualStyles();
+            OperatorInfo.Current = OperatorInfo.FromConfig();
             Application.Run(CreateMainWindow());
         }
 
         /// <summary>The entries of the module: caption, and the form with the GNFLAG the host sets before Load.</summary>
         internal static readonly KeyValuePair<string, Func<Form>>[] Entries = new KeyValuePair<string, Func<Form>>[]
         {
+            Entry("合同登记", () => new ContractEntryForm { GNFLAG = "LR" }),
         };
+
+        private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)
+        {
+            return new KeyValuePair<string, Func<Form>>(caption, create);
+        }
 
         internal static Form CreateMainWindow()
         {

@@ -1,0 +1,14 @@
+namespace Zalsatix.ZJGL.Client.PublicCom
+{
+    /// <summary>How MessageBoxEx shows a message: it picks the caption and the icon.</summary>
+    public enum MessageStyle
+    {
+        Prompt,
+        Information,
+        Simple,
+        Warning,
+        Ask,
+        Error,
+        Detail
+    }
+}

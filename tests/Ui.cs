@@ -1,0 +1,205 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Zalsatix.ZJGL.Client.PublicCom;
+
+namespace Zalsatix.Controls.ProjectManagement.Tests
+{
+    /// <summary>
+    /// Drives the program like a user: the forms run on one UI thread for the whole test run; a test acts on them
+    /// through Run / Post and answers the dialogs they open.
+    /// </summary>
+    internal static class Ui
+    {
+        private static readonly Control invoker;
+        public static readonly Form Main;
+
+        static Ui()
+        {
+            Form main = null;
+            Control control = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                OperatorInfo.Current = OperatorInfo.FromConfig();
+                control = new Control();
+                control.CreateControl();
+                main = Program.CreateMainWindow();
+                main.WindowState = FormWindowState.Normal;
+                main.Show();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            invoker = control;
+            Main = main;
+        }
+
+        /// <summary>Runs on the UI thread and waits for the result; fails when a dialog blocks it.</summary>
+        public static T Run<T>(Func<T> action)
+        {
+            IAsyncResult result = invoker.BeginInvoke(action);
+            if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(20)))
+                throw new TimeoutException("the UI is blocked by: " + (string)invoker.Invoke((Func<string>)(() =>
+                    string.Join(" | ", Application.OpenForms.Cast<Form>().Where(f => f.Modal)
+                        .Select(f => f.Text + ": " + string.Join(" ", f.Controls.Find("Message", true).Select(c => c.Text)))))));
+            return (T)invoker.EndInvoke(result);
+        }
+
+        public static void Run(Action action)
+        {
+            Run<object>(() => { action(); return null; });
+        }
+
+        /// <summary>Starts an action on the UI thread that may open a modal dialog, without waiting for it.</summary>
+        public static void Post(Action action)
+        {
+            invoker.BeginInvoke(action);
+        }
+
+        /// <summary>Opens a menu entry of the main window and returns its form.</summary>
+        public static T Open<T>(string entry) where T : Form
+        {
+            return Run(() =>
+            {
+                ToolStripMenuItem module = (ToolStripMenuItem)Main.MainMenuStrip.Items[0];
+                module.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+                return (T)Main.ActiveMdiChild;
+            });
+        }
+
+        /// <summary>Waits for an open form that matches.</summary>
+        public static Form WaitForm(Func<Form, bool> match)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                Form form = Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f)));
+                if (form != null)
+                    return form;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("no such form is open");
+        }
+
+        /// <summary>Waits for a MessageBoxEx dialog, presses the button (OK, Yes, No, Cancel) and returns its message.</summary>
+        public static string Answer(string button)
+        {
+            Form box = WaitForm(f => f.Name == "MessageBoxEx");
+            string text = Run(() =>
+            {
+                ((Button)box.Controls.Find(button, true)[0]).PerformClick();
+                return box.Controls.Find("Message", true)[0].Text;
+            });
+            while (Run(() => !box.IsDisposed && box.Visible))
+                Thread.Sleep(20);
+            return text;
+        }
+
+        /// <summary>Closes the dialogs a failed test left open, so that the next test can run.</summary>
+        public static void CloseDialogs()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Form dialog = (Form)invoker.Invoke((Func<Form>)(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal)));
+                if (dialog == null)
+                    return;
+                invoker.Invoke((Action)(() => dialog.DialogResult = DialogResult.Cancel));
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>Waits until the UI thread has handled what was posted before.</summary>
+        public static void Idle()
+        {
+            Run(() => Application.DoEvents());
+        }
+
+        /// <summary>Clicks the toolbar button with that caption, as a user does (nothing happens when it is disabled).</summary>
+        public static void Click(Form form, string caption)
+        {
+            ToolStripItem item = Run(() => All(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .First(i => i.Text == caption && i.Visible));
+            Post(() => item.PerformClick());
+        }
+
+        /// <summary>Focuses an editor and types the text; the next focus change hands it to the form.</summary>
+        public static void Type(Form form, string editor, string text)
+        {
+            Control control = Run(() => Get<Control>(form, editor));
+            Run(() => control.Focus());
+            Idle();
+            Run(() => control.Text = text);
+        }
+
+        /// <summary>Moves the focus to another editor, so that the one typed in last is left.</summary>
+        public static void Leave(Form form, string next)
+        {
+            Run(() => Get<Control>(form, next).Focus());
+            Idle();
+        }
+
+        /// <summary>Presses a key in an editor.</summary>
+        public static void Key(Form form, string editor, Keys key)
+        {
+            Control inner = Run(() =>
+            {
+                Control control = Get<Control>(form, editor);
+                control.Focus();
+                return control.Controls[0];
+            });
+            Post(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, new object[] { new KeyEventArgs(key) }));
+        }
+
+        /// <summary>Clicks a control with the mouse (e.g. the button of a ButtonEdit).</summary>
+        public static void Mouse(Control control)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0);
+            Post(() =>
+            {
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            });
+        }
+
+        /// <summary>Clicks a control (e.g. the box of a CheckEdit): it takes the focus, then the click.</summary>
+        public static void Tap(Control control)
+        {
+            Run(() => control.Focus());
+            Post(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+            Idle();
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>A private field of a form (its controls and data).</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>A value of the database, read through the program's own data access.</summary>
+        public static string Db(string field, string from, string where)
+        {
+            return FunctionClient.GetOneValue(field, from, where, null);
+        }
+    }
+}
