@@ -47,23 +47,33 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             });
         }
 
-        /// <summary>Fills every field the register requires, as a user types them.</summary>
         private void FillCard(string htbh)
+        {
+            FillCard(form, htbh, "1200000", "12");
+        }
+
+        /// <summary>Fills every field the register requires, as a user types them.</summary>
+        internal static void FillCard(Form form, string htbh, string amount, string term)
         {
             Ui.Type(form, "txt_htbh", htbh);
             Ui.Type(form, "txt_jkdw", "C001");
             Ui.Type(form, "btn_dkyh", "B001");
             Ui.Leave(form, "cae_je");
-            Ui.Run(() => Ui.Get<LookUpEdit>(form, "lp_ywLX").EditValue = "W1201");
-            Ui.Type(form, "cae_je", "1200000");
+            Ui.Choose(form, "lp_ywLX", "W1201");
+            Ui.Type(form, "cae_je", amount);
             Ui.Type(form, "de_qsrq", "2025-01-15");
-            Ui.Type(form, "txt_dkqx", "12");
+            Ui.Type(form, "txt_dkqx", term);
             Ui.Type(form, "txt_bzlv", "6");
             Ui.Type(form, "HKTS", "15");
             Ui.Leave(form, "memo_bz");
         }
 
         private string Save()
+        {
+            return Save(form);
+        }
+
+        internal static string Save(Form form)
         {
             Ui.Click(form, "保存");
             return Ui.Answer("OK");
@@ -123,7 +133,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.Leave(form, "txt_htbh");
             Assert.Equal(3000.0, Convert.ToDouble(Card["ZJRZZLHT_SXF"]));
 
-            Ui.Run(() => Ui.Get<LookUpEdit>(form, "lp_lvlx").EditValue = "M");
+            Ui.Choose(form, "lp_lvlx", "M");
             Assert.Equal("‰", Text("labelContro2005"));
 
             Control overdueCheck = Editor<CheckEdit>("overdueRateCheck").Controls[0];

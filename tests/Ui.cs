@@ -136,6 +136,15 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Run(() => control.Text = text);
         }
 
+        /// <summary>Focuses a lookup and chooses the value, as a pick from its list does.</summary>
+        public static void Choose(Form form, string editor, object value)
+        {
+            DevExpress.XtraEditors.BaseEdit control = Run(() => Get<DevExpress.XtraEditors.BaseEdit>(form, editor));
+            Run(() => control.Focus());
+            Idle();
+            Run(() => control.EditValue = value);
+        }
+
         /// <summary>Moves the focus to another editor, so that the one typed in last is left.</summary>
         public static void Leave(Form form, string next)
         {
