@@ -20,4 +20,4 @@ INSERT INTO zjxmzd VALUES ('P001', 'P001', '示范项目', 'JG0001');
 -- captions of the contract columns in the change log
 INSERT INTO zjzqzwbgdz VALUES ('ZJRZZLHT_HTBH', '合同编号'), ('ZJRZZLHT_HTJE', '合同金额'), ('ZJRZZLHT_DKQX', '租赁期限'),
   ('ZJRZZLHT_KSRQ', '起租日期'), ('ZJRZZLHT_DQRQ', '到期日期'), ('ZJRZZLHT_LL', '利率'), ('ZJRZZLHT_YQLV', '逾期利率'),
-  ('ZJRZZLHT_SXFL', '手续费率'), ('ZJRZZLHT_NOTE', '备注');
+  ('ZJRZZLHT_SXFL', '手续费率'), ('ZJRZZLHT_SXF', '手续费'), ('ZJRZZLHT_SBMC', '设备名称'), ('ZJRZZLHT_NOTE', '备注');

@@ -22,6 +22,8 @@ namespace Zalsatix.Controls.ProjectManagement
         internal static readonly KeyValuePair<string, Func<Form>>[] Entries = new KeyValuePair<string, Func<Form>>[]
         {
             Entry("合同登记", () => new ContractEntryForm { GNFLAG = "LR" }),
+            Entry("合同复核", () => new ContractEntryForm { GNFLAG = "FH" }),
+            Entry("合同修改", () => new ContractEntryForm { GNFLAG = "XG" }),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)

@@ -225,14 +225,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Assert.Equal("T-STEP-2", Text("txt_htbh"));
 
             Ui.Click(form, "查询");
-            Form search = Ui.WaitForm(f => f is ContractSearchForm);
-            Ui.Run(() =>
-            {
-                search.Controls.Find("htbhText", true)[0].Text = "T-STEP-1";
-                ((SimpleButton)search.Controls.Find("find", true)[0]).PerformClick();
-                ((SimpleButton)search.Controls.Find("ok", true)[0]).PerformClick();
-            });
-            Ui.Idle();
+            Ui.Search("T-STEP-1");
             Assert.Equal("T-STEP-1", Text("txt_htbh"));
 
             Ui.Click(form, "删除");

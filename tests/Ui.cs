@@ -73,6 +73,36 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             });
         }
 
+        /// <summary>
+        /// Opens a menu entry whose form asks for a contract when it is shown: picks the contracts whose number
+        /// contains htbh in the search dialog (the first one is chosen) and returns the form.
+        /// </summary>
+        public static T OpenAndSearch<T>(string entry, string htbh) where T : Form
+        {
+            Post(() =>
+            {
+                ToolStripMenuItem module = (ToolStripMenuItem)Main.MainMenuStrip.Items[0];
+                module.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+            });
+            Search(htbh);
+            return Run(() => (T)Main.ActiveMdiChild);
+        }
+
+        /// <summary>In the open contract search dialog: finds the contracts whose number contains htbh, takes the first.</summary>
+        public static void Search(string htbh)
+        {
+            Form search = WaitForm(f => f is ContractSearchForm);
+            Run(() =>
+            {
+                search.Controls.Find("htbhText", true)[0].Text = htbh;
+                ((Button)search.Controls.Find("find", true)[0]).PerformClick();
+                ((Button)search.Controls.Find("ok", true)[0]).PerformClick();
+            });
+            while (Run(() => !search.IsDisposed && search.Visible))
+                Thread.Sleep(20);
+            Idle();
+        }
+
         /// <summary>Waits for an open form that matches.</summary>
         public static Form WaitForm(Func<Form, bool> match)
         {
