@@ -52,9 +52,6 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                 box.FormBorderStyle = FormBorderStyle.FixedDialog;
                 box.StartPosition = FormStartPosition.CenterScreen;
                 box.MinimizeBox = box.MaximizeBox = box.ShowInTaskbar = false;
-                box.AutoSize = true;
-                box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                box.Padding = new Padding(12);
 
                 Icon icon;
                 switch (style)
@@ -76,38 +73,29 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                         icon = SystemIcons.Information;
                         break;
                 }
-                TableLayoutPanel layout = new TableLayoutPanel();
-                layout.AutoSize = true;
-                layout.ColumnCount = 2;
-                layout.Controls.Add(new PictureBox { Image = icon.ToBitmap(), Size = new Size(36, 36) }, 0, 0);
-                layout.Controls.Add(new Label { Name = "Message", Text = text, AutoSize = true, MaximumSize = new Size(520, 0), Margin = new Padding(8) }, 1, 0);
-                FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
-                layout.Controls.Add(buttonRow, 0, 1);
-                layout.SetColumnSpan(buttonRow, 2);
-                box.Controls.Add(layout);
+                box.Controls.Add(new PictureBox { Image = icon.ToBitmap(), Bounds = new Rectangle(12, 12, 36, 36) });
+                Size textSize = TextRenderer.MeasureText(text, box.Font, new Size(480, 0), TextFormatFlags.WordBreak);
+                box.Controls.Add(new Label { Name = "Message", Text = text, Bounds = new Rectangle(60, 16, textSize.Width + 8, textSize.Height + 4) });
 
-                if (buttons == MessageBoxButtons.OK)
-                    box.AcceptButton = box.CancelButton = AddButton(box, buttonRow, "确定", DialogResult.OK);
-                else
+                string[] captions = buttons == MessageBoxButtons.OK ? new[] { "确定" }
+                    : buttons == MessageBoxButtons.YesNo ? new[] { "是", "否" } : new[] { "是", "否", "取消" };
+                DialogResult[] results = { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+                int top = Math.Max(56, textSize.Height + 28), width = Math.Max(textSize.Width + 80, captions.Length * 84 + 12);
+                for (int i = 0; i < captions.Length; i++)
                 {
-                    if (buttons == MessageBoxButtons.YesNoCancel)
-                        box.CancelButton = AddButton(box, buttonRow, "取消", DialogResult.Cancel);
-                    Button no = AddButton(box, buttonRow, "否", DialogResult.No);
-                    if (box.CancelButton == null)
-                        box.CancelButton = no;
-                    box.AcceptButton = AddButton(box, buttonRow, "是", DialogResult.Yes);
+                    DialogResult result = buttons == MessageBoxButtons.OK ? DialogResult.OK : results[i];
+                    Button button = new Button { Text = captions[i], DialogResult = result, Name = result.ToString(), TabIndex = i,
+                        Bounds = new Rectangle(width - (captions.Length - i) * 84, top, 75, 25) };
+                    box.Controls.Add(button);
+                    if (i == 0)
+                        box.AcceptButton = button;
+                    if (result == DialogResult.OK || result == DialogResult.Cancel || (result == DialogResult.No && buttons == MessageBoxButtons.YesNo))
+                        box.CancelButton = button;
                 }
-                ((Button)box.AcceptButton).TabIndex = 0;
+                box.ClientSize = new Size(width, top + 37);
                 box.ShowDialog();
                 return box.DialogResult;
             }
-        }
-
-        private static Button AddButton(Form box, FlowLayoutPanel row, string caption, DialogResult result)
-        {
-            Button button = new Button { Text = caption, DialogResult = result, Name = result.ToString() };
-            row.Controls.Add(button);
-            return button;
         }
     }
 }
