@@ -12,7 +12,7 @@ namespace Zalsatix.ZJGL.Client.PublicCom
     public abstract class HelpDialog : Form
     {
         private readonly TextBox filterText = new TextBox();
-        private readonly DataGridView list = new DataGridView();
+        private readonly DataGridView list = NewList();
 
         protected HelpDialog(string caption)
         {
@@ -31,14 +31,6 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             find.Click += delegate { Fill(); };
             top.Controls.Add(find);
 
-            list.Dock = DockStyle.Fill;
-            list.Name = "list";
-            list.ReadOnly = true;
-            list.AllowUserToAddRows = list.AllowUserToDeleteRows = false;
-            list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            list.MultiSelect = false;
-            list.RowHeadersVisible = false;
-            list.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             list.CellDoubleClick += delegate { Choose(); };
 
             FlowLayoutPanel bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
@@ -52,6 +44,17 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             Controls.Add(list);
             Controls.Add(top);
             Controls.Add(bottom);
+        }
+
+        /// <summary>A read-only list of rows that fills its dialog; a row is picked whole.</summary>
+        internal static DataGridView NewList()
+        {
+            return new DataGridView
+            {
+                Dock = DockStyle.Fill, Name = "list", ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            };
         }
 
         /// <summary>The code the caller set: the dialog opens filtered by it.</summary>

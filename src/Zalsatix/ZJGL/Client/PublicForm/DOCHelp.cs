@@ -17,21 +17,13 @@ namespace Zalsatix.ZJGL.Client.PublicForm
         public string CompanyID = "";
         public string DJNM = "";
 
-        private readonly DataGridView list = new DataGridView();
+        private readonly DataGridView list = HelpDialog.NewList();
 
         public DOCHelp()
         {
             StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = ShowInTaskbar = false;
             ClientSize = new Size(520, 320);
-            list.Dock = DockStyle.Fill;
-            list.Name = "list";
-            list.ReadOnly = true;
-            list.AllowUserToAddRows = list.AllowUserToDeleteRows = false;
-            list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            list.MultiSelect = false;
-            list.RowHeadersVisible = false;
-            list.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             Button close = new Button { Text = "关闭", Name = "close", DialogResult = DialogResult.Cancel };
             Button remove = new Button { Text = "删除", Name = "remove" };
