@@ -20,4 +20,9 @@ INSERT INTO zjxmzd VALUES ('P001', 'P001', '示范项目', 'JG0001');
 -- captions of the contract columns in the change log
 INSERT INTO zjzqzwbgdz VALUES ('ZJRZZLHT_HTBH', '合同编号'), ('ZJRZZLHT_HTJE', '合同金额'), ('ZJRZZLHT_DKQX', '租赁期限'),
   ('ZJRZZLHT_KSRQ', '起租日期'), ('ZJRZZLHT_DQRQ', '到期日期'), ('ZJRZZLHT_LL', '利率'), ('ZJRZZLHT_YQLV', '逾期利率'),
-  ('ZJRZZLHT_SXFL', '手续费率'), ('ZJRZZLHT_SXF', '手续费'), ('ZJRZZLHT_SBMC', '设备名称'), ('ZJRZZLHT_NOTE', '备注');
+  ('ZJRZZLHT_SXFL', '手续费率'), ('ZJRZZLHT_SXF', '手续费'), ('ZJRZZLHT_SBMC', '设备名称'), ('ZJRZZLHT_NOTE', '备注'),
+  ('ZJRZZLHT_LXBH', '业务类型'), ('ZJRZZLHT_CZR', '出租人'), ('ZJRZZLHT_CHZR', '承租人'), ('ZJRZZLHT_GGXH', '规格型号'),
+  ('ZJRZZLHT_SBSL', '设备数量'), ('ZJRZZLHT_SBZJK', '设备总价款'), ('ZJRZZLHT_YFK', '预付款'), ('ZJRZZLHT_BXF', '保险费'),
+  ('ZJRZZLHT_BZJ', '保证金'), ('ZJRZZLHT_TBGS', '投保公司'), ('ZJRZZLHT_BZBH', '币种'), ('ZJRZZLHT_LVLX', '利率类型'),
+  ('ZJRZZLHT_JXFS', '计息方式'), ('ZJRZZLHT_JXQJ', '计息期间'), ('ZJRZZLHT_HKRQ', '还款日'), ('ZJRZZLHT_SFFL', '是否复利计息'),
+  ('ZJRZZLHT_SYR', '受益人');

@@ -325,6 +325,13 @@ namespace Zalsatix.Controls.ProjectManagement
                         this.GridVFHKJK.GetDataRow(this.GridVFHKJK.FocusedRowHandle)["ZJRZZLJH_JHRQ"] = Convert.ToDateTime(e.Value).ToString("yyyyMMdd");
                     }
                 }
+                // 合计 is principal plus interest: it follows an edit of either (an empty one counts 0).
+                if (e.Column.FieldName == "ZJRZZLJH_BJJE" || e.Column.FieldName == "ZJRZZLJH_LXJE")
+                {
+                    DataRow row = this.GridVFHKJK.GetDataRow(e.RowHandle);
+                    row["ZJRZZLJH_JE"] = Convert.ToDecimal(row["ZJRZZLJH_BJJE"] is DBNull ? 0 : row["ZJRZZLJH_BJJE"])
+                        + Convert.ToDecimal(row["ZJRZZLJH_LXJE"] is DBNull ? 0 : row["ZJRZZLJH_LXJE"]);
+                }
             }
             catch (Exception ex)
             {

@@ -120,6 +120,11 @@ namespace Zalsatix.Controls.ProjectManagement
             gCLX = new GridColumn();
             gridColumn8 = new GridColumn();
             gridColumn9 = new GridColumn();
+            gCBGZD = new GridColumn();
+            gCBGYZ = new GridColumn();
+            gCBGXZ = new GridColumn();
+            gCBGR = new GridColumn();
+            gCBGRQ = new GridColumn();
             LP_DBFdd = new RepositoryItemLookUpEdit();
             BGJLTP = new XtraTabPage();
             gC_BGXX = new GridControl();
@@ -1052,6 +1057,8 @@ namespace Zalsatix.Controls.ProjectManagement
             gridColumn8.DisplayFormat.FormatType = FormatType.Numeric;
             gridColumn8.FieldName = "ZJRZZLJH_JE";
             gridColumn8.Name = "gridColumn8";
+            gridColumn8.OptionsColumn.AllowEdit = false;
+            gridColumn8.OptionsColumn.ReadOnly = true;
             gridColumn8.Visible = true;
             gridColumn8.VisibleIndex = 9;
             gridColumn8.Width = 130;
@@ -1090,10 +1097,61 @@ namespace Zalsatix.Controls.ProjectManagement
             // 
             // gV_BGJL
             // 
+            gV_BGJL.Columns.AddRange(new GridColumn[] {
+            gCBGZD,
+            gCBGYZ,
+            gCBGXZ,
+            gCBGR,
+            gCBGRQ});
             gV_BGJL.GridControl = gC_BGXX;
             gV_BGJL.Name = "gV_BGJL";
             gV_BGJL.OptionsBehavior.Editable = false;
             gV_BGJL.OptionsView.ShowGroupPanel = false;
+            // 
+            // gCBGZD
+            // 
+            gCBGZD.Caption = "变更项目";
+            gCBGZD.FieldName = "ZJZQZWBGDZ_DZBZ";
+            gCBGZD.Name = "gCBGZD";
+            gCBGZD.Visible = true;
+            gCBGZD.VisibleIndex = 0;
+            gCBGZD.Width = 120;
+            // 
+            // gCBGYZ
+            // 
+            gCBGYZ.Caption = "原值";
+            gCBGYZ.FieldName = "ZJBGRZ_YZ";
+            gCBGYZ.Name = "gCBGYZ";
+            gCBGYZ.Visible = true;
+            gCBGYZ.VisibleIndex = 1;
+            gCBGYZ.Width = 200;
+            // 
+            // gCBGXZ
+            // 
+            gCBGXZ.Caption = "新值";
+            gCBGXZ.FieldName = "ZJBGRZ_XZ";
+            gCBGXZ.Name = "gCBGXZ";
+            gCBGXZ.Visible = true;
+            gCBGXZ.VisibleIndex = 2;
+            gCBGXZ.Width = 200;
+            // 
+            // gCBGR
+            // 
+            gCBGR.Caption = "变更人";
+            gCBGR.FieldName = "ZJBGRZ_BGR";
+            gCBGR.Name = "gCBGR";
+            gCBGR.Visible = true;
+            gCBGR.VisibleIndex = 3;
+            gCBGR.Width = 100;
+            // 
+            // gCBGRQ
+            // 
+            gCBGRQ.Caption = "变更日期";
+            gCBGRQ.FieldName = "ZJBGRZ_RQ";
+            gCBGRQ.Name = "gCBGRQ";
+            gCBGRQ.Visible = true;
+            gCBGRQ.VisibleIndex = 4;
+            gCBGRQ.Width = 90;
             // 
             // BAR
             // 
@@ -1395,6 +1453,11 @@ namespace Zalsatix.Controls.ProjectManagement
         private GridColumn gCLX;
         private GridColumn gridColumn8;
         private GridColumn gridColumn9;
+        private GridColumn gCBGZD;
+        private GridColumn gCBGYZ;
+        private GridColumn gCBGXZ;
+        private GridColumn gCBGR;
+        private GridColumn gCBGRQ;
         private RepositoryItemLookUpEdit LP_DBFdd;
         private GridControl gC_BGXX;
         private GridView gV_BGJL;

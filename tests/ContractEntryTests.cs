@@ -35,16 +35,19 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             return Ui.Run(() => Ui.Get<Control>(form, editor).Text);
         }
 
-        /// <summary>Picks the dictionary row with that code in the open picker dialog.</summary>
+        /// <summary>Picks the dictionary row with that code in the open picker dialog (its list shows 编号 and 名称).</summary>
         private static void Pick(string code)
         {
             Form dialog = Ui.WaitForm(f => f is HelpDialog);
             Ui.Run(() =>
             {
+                DataGridView list = (DataGridView)dialog.Controls.Find("list", true)[0];
+                Assert.Equal(new[] { "编号", "名称" }, list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 dialog.Controls.Find("filterText", true)[0].Text = code;
                 ((Button)dialog.Controls.Find("find", true)[0]).PerformClick();
                 ((Button)dialog.Controls.Find("ok", true)[0]).PerformClick();
             });
+            Ui.WaitClosed(dialog);
         }
 
         private void FillCard(string htbh)
@@ -117,6 +120,24 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.Type(form, "txt_jkdw", "X999");
             Ui.Post(() => Ui.Get<Control>(form, "txt_htbh").Focus());
             Assert.Equal("没有符合条件的数据！[单位编码有误]", Ui.Answer("OK"));
+        }
+
+        [Fact]
+        public void DropDownsTakeTheMouseAndTheKeysAndGiveThemBack()
+        {
+            Control type = Editor<LookUpEdit>("lp_ywLX"), start = Editor<DateEdit>("de_qsrq"), htbh = Editor<Control>("txt_htbh");
+            Ui.RealClick(type.Controls.Cast<Control>().Last(), 5, 5);
+            Ui.RealKeys("Down", "Down", "Up", "Return");
+            Ui.RealClick(start.Controls.Cast<Control>().Last(), 5, 5);
+            Ui.RealClick(start, 100, Ui.Run(() => start.Height) + 95);
+            Ui.RealClick(htbh, 5, 5);
+            Ui.RealKeys("a");
+            Ui.Run(() =>
+            {
+                Assert.Equal("W1201", Ui.Get<LookUpEdit>(form, "lp_ywLX").EditValue);
+                Assert.IsType<DateTime>(Ui.Get<DateEdit>(form, "de_qsrq").EditValue);
+                Assert.Equal("a", htbh.Text);
+            });
         }
 
         [Fact]

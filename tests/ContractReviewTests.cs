@@ -109,20 +109,25 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.Click(form, "修改");
             Ui.Idle();
             Assert.False(Ui.Run(() => Ui.Get<MemoEdit>(form, "memo_bz").Properties.ReadOnly));
-            Ui.Type(form, "txt_SBMC", "盾构机");
+            Ui.Type(form, "txtBXF", "3000");
             Ui.Leave(form, "memo_bz");
             Assert.Equal("保存成功！", Press("保存"));
-            Assert.Equal("盾构机", Ui.Db("ZJRZZLHT_SBMC", "ZJRZZLHT", "ZJRZZLHT_HTNM = '" + htnm + "'"));
+            Assert.Equal("3000.00", Ui.Db("ZJRZZLHT_BXF", "ZJRZZLHT", "ZJRZZLHT_HTNM = '" + htnm + "'"));
             Assert.Equal("复核员", Ui.Db("ZJRZZLHT_FHR", "ZJRZZLHT", "ZJRZZLHT_HTNM = '" + htnm + "'"));
             string today = DateTime.Today.ToString("yyyyMMdd");
             Assert.Equal("1", Ui.Db("count(*)", "ZJBGRZ", "ZJBGRZ_YWNM = '" + htnm + "'"));
-            Assert.Equal("ZJRZZLHT_SBMC||盾构机|操作员|" + today, Ui.Db("ZJBGRZ_BGZD || '|' || coalesce(ZJBGRZ_YZ, '') || '|' || ZJBGRZ_XZ || '|' || ZJBGRZ_BGR || '|' || ZJBGRZ_RQ",
+            Assert.Equal("ZJRZZLHT_BXF||3000|操作员|" + today, Ui.Db("ZJBGRZ_BGZD || '|' || coalesce(ZJBGRZ_YZ, '') || '|' || ZJBGRZ_XZ || '|' || ZJBGRZ_BGR || '|' || ZJBGRZ_RQ",
                 "ZJBGRZ", "ZJBGRZ_YWNM = '" + htnm + "'"));
 
             Ui.Run(() => Ui.Get<XtraTabControl>(form, "CABC").SelectedTabPage = Ui.Get<XtraTabPage>(form, "BGJLTP"));
-            DataRow logged = Ui.Run(() => ((DataView)Ui.Get<GridControl>(form, "gC_BGXX").DataSource)[0].Row);
-            Assert.Equal("设备名称", logged["ZJZQZWBGDZ_DZBZ"]);
-            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), logged["ZJBGRZ_RQ"]);
+            DataGridView log = Ui.Run(() => Ui.All(Ui.Get<GridControl>(form, "gC_BGXX")).OfType<DataGridView>().First());
+            Ui.Run(() =>
+            {
+                DataGridViewColumn[] shown = log.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
+                Assert.Equal(new[] { "变更项目", "原值", "新值", "变更人", "变更日期" }, shown.Select(c => c.HeaderText));
+                Assert.Equal(new[] { "保险费", "", "3000", "操作员", DateTime.Today.ToString("yyyy-MM-dd") },
+                    shown.Select(c => log.Rows[0].Cells[c.Index].FormattedValue.ToString()));
+            });
         }
 
         [Fact]

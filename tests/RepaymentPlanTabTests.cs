@@ -62,6 +62,16 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             return rows.Sum(r => Convert.ToDecimal(r[column]));
         }
 
+        /// <summary>Clicks a cell of the plan grid and types into it with the real keyboard, then Enter.</summary>
+        private void TypeInCell(int row, string field, params string[] keys)
+        {
+            DataGridView grid = Ui.Run(() => Ui.All(Ui.Get<GridControl>(form, "repaymentGrid")).OfType<DataGridView>().First());
+            System.Drawing.Rectangle cell = Ui.Run(() => grid.GetCellDisplayRectangle(
+                grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false));
+            Ui.RealClick(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            Ui.RealKeys(keys.Concat(new[] { "Return" }).ToArray());
+        }
+
         private void Generate()
         {
             Press("btnSCJH");
@@ -114,12 +124,15 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             {
                 foreach (DataRow row in rows)
                 {
-                    row["ZJRZZLJH_BJJE"] = row["ZJRZZLJH_JE"] = 600;
                     row["ZJRZZLJH_KSRQ"] = "20250115";
                     row["ZJRZZLJH_JZRQ"] = "20250215";
                     row["ZJRZZLJH_JXTS"] = 31;
                 }
             });
+            TypeInCell(0, "ZJRZZLJH_BJJE", "6", "0", "0");
+            TypeInCell(1, "ZJRZZLJH_BJJE", "6", "0", "0");
+            TypeInCell(1, "ZJRZZLJH_LXJE", "5");
+            Assert.Equal(new[] { 600m, 605m }, Plan.Select(r => Convert.ToDecimal(r["ZJRZZLJH_JE"])));
             Press("BTN_SAVE");
             Assert.Equal("还款本金金额的和不能大于合同的金额", Ui.Answer("OK"));
 
@@ -130,6 +143,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Assert.Equal("保存成功", Ui.Answer("OK"));
             Assert.Equal("1", Ui.Db("count(*)", "ZJRZZLJH", "ZJRZZLJH_HTNM = '" + htnm + "'"));
             Assert.Equal("1", Ui.Db("ZJRZZLJH_XH", "ZJRZZLJH", "ZJRZZLJH_HTNM = '" + htnm + "'"));
+            Assert.Equal("605.00", Ui.Db("ZJRZZLJH_JE", "ZJRZZLJH", "ZJRZZLJH_HTNM = '" + htnm + "'"));
             Assert.NotEqual("", Plan.Single()["ZJRZZLJH_NM"].ToString());
         }
 

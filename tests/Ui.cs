@@ -28,6 +28,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 control.CreateControl();
                 main = Program.CreateMainWindow();
                 main.WindowState = FormWindowState.Normal;
+                main.Size = new System.Drawing.Size(1200, 900);
                 main.Show();
                 ready.Set();
                 Application.Run();
@@ -98,9 +99,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 ((Button)search.Controls.Find("find", true)[0]).PerformClick();
                 ((Button)search.Controls.Find("ok", true)[0]).PerformClick();
             });
-            while (Run(() => !search.IsDisposed && search.Visible))
-                Thread.Sleep(20);
-            Idle();
+            WaitClosed(search);
         }
 
         /// <summary>Waits for an open form that matches.</summary>
@@ -116,6 +115,14 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             throw new TimeoutException("no such form is open");
         }
 
+        /// <summary>Waits until the dialog is closed and its caller has gone on.</summary>
+        public static void WaitClosed(Form dialog)
+        {
+            while (Run(() => !dialog.IsDisposed && dialog.Visible))
+                Thread.Sleep(20);
+            Idle();
+        }
+
         /// <summary>Waits for a MessageBoxEx dialog, presses the button (OK, Yes, No, Cancel) and returns its message.</summary>
         public static string Answer(string button)
         {
@@ -125,8 +132,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 ((Button)box.Controls.Find(button, true)[0]).PerformClick();
                 return box.Controls.Find("Message", true)[0].Text;
             });
-            while (Run(() => !box.IsDisposed && box.Visible))
-                Thread.Sleep(20);
+            WaitClosed(box);
             return text;
         }
 
@@ -192,6 +198,34 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 return control.Controls[0];
             });
             Post(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(inner, new object[] { new KeyEventArgs(key) }));
+        }
+
+        /// <summary>
+        /// Clicks at a point of a control with the real mouse: the click passes the X server and the message loop as a
+        /// user's does. The main window is activated first, as a window manager does with the window clicked in.
+        /// </summary>
+        public static void RealClick(Control control, int x, int y)
+        {
+            System.Drawing.Point at = Run(() =>
+            {
+                Main.Activate();
+                return control.PointToScreen(new System.Drawing.Point(x, y));
+            });
+            Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
+        }
+
+        /// <summary>Presses keys (X key names) on the real keyboard, in the focused control.</summary>
+        public static void RealKeys(params string[] keys)
+        {
+            Xdotool("key " + string.Join(" ", keys));
+        }
+
+        private static void Xdotool(string args)
+        {
+            using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start("xdotool", args))
+                xdotool.WaitForExit();
+            Thread.Sleep(300);
+            Idle();
         }
 
         /// <summary>Clicks a control with the mouse (e.g. the button of a ButtonEdit).</summary>

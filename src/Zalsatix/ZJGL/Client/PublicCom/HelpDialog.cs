@@ -32,6 +32,13 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             top.Controls.Add(find);
 
             list.CellDoubleClick += delegate { Choose(); };
+            // Mono makes the columns anew when the dialog is first shown: they are named after each binding.
+            list.DataBindingComplete += delegate
+            {
+                list.Columns["ID"].Visible = false;
+                list.Columns["BH"].HeaderText = "编号";
+                list.Columns["MC"].HeaderText = "名称";
+            };
 
             FlowLayoutPanel bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             Button cancel = new Button { Text = "取消", Name = "cancel", DialogResult = DialogResult.Cancel };
@@ -101,9 +108,6 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                 return;
             }
             list.DataSource = ds.Tables[0];
-            list.Columns["ID"].Visible = false;
-            list.Columns["BH"].HeaderText = "编号";
-            list.Columns["MC"].HeaderText = "名称";
         }
 
         private void Choose()
