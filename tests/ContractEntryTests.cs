@@ -129,7 +129,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.RealClick(type.Controls.Cast<Control>().Last(), 5, 5);
             Ui.RealKeys("Down", "Down", "Up", "Return");
             Ui.RealClick(start.Controls.Cast<Control>().Last(), 5, 5);
-            Ui.RealClick(start, 100, Ui.Run(() => start.Height) + 95);
+            Ui.RealClick(start, 100, Ui.Run(() => start.Height) + 95); // a day amid the calendar below the editor
             Ui.RealClick(htbh, 5, 5);
             Ui.RealKeys("a");
             Ui.Run(() =>
