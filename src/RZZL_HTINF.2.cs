@@ -9,9 +9,7 @@ using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 
-using Zalsatix.ZJGL.Mange.ZJGL_ZJJH;
 using Zalsatix.ZJGL.Client.PublicCom;
-using Zalsatix.ZJGL.Client.PublicFun;
 
 using Zalsatix.ZJGL.Client.PublicForm;
 using Zalsatix.ZJGL.Client.PublicCom.Help;

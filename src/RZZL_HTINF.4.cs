@@ -408,16 +408,13 @@ namespace Zalsatix.Controls.ProjectManagement
             try
             {
                 // A null type throws here and is shown by the catch. "Y" shows rates in percent.
-                // Any other type clears the fee and the parameter rate to 0 and shows per mille,
-                // in line with getCSLL giving "0" for types other than "Y".
+                // Any other type shows per mille; the read-only card keeps the stored fee and rate.
                 if (this.lp_lvlx.EditValue.ToString() == "Y")
                 {
                     this.labelContro2001.Text = this.labelContro2003.Text = this.labelContro2005.Text = "%";
                 }
                 else
                 {
-                    this.txt_sxf.Text = "0";
-                    this.txt_cslv.Text = "0";
                     this.labelContro2001.Text = this.labelContro2003.Text = this.labelContro2005.Text = "‰";
                 }
             }

@@ -4,14 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DBUtility;
-using Zalsatix.BJKHDB_INTM;
 using Zalsatix.ZJGL.Client.PublicForm;
-using Zalsatix.ZJGL.Client.PublicClass;
 using Zalsatix.ZJGL.Client.PublicCom;
-using Zalsatix.RZZL.Client.UI.PublicClass;
 using Zalsatix.ZJGL.Client.PublicCom.Help;
-using Zalsatix.RZZL.Client.Objects.ZJGL_RZZL;
 using Zalsatix.Controls.ProjectManagement.ZJGL_RZZL_HTWebSer;
 
 namespace Zalsatix.Controls.ProjectManagement
@@ -78,7 +73,6 @@ namespace Zalsatix.Controls.ProjectManagement
         #endregion
 
         #region 控件
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraTab.XtraTabControl CABC;
         private DevExpress.XtraTab.XtraTabPage HTPage;
         private DevExpress.XtraTab.XtraTabPage FHKPage;

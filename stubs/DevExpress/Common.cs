@@ -123,3 +123,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     internal static class NamespacePlaceholder { }
 }
+
+namespace DevExpress.Data.Helpers
+{
+    internal static class NamespacePlaceholder { }
+}
+
+namespace DevExpress.XtraTab.ViewInfo
+{
+    internal static class NamespacePlaceholder { }
+}

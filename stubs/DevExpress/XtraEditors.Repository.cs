@@ -90,6 +90,11 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
+    /// <summary>A number editor with a calculator drop-down; the stand-in has no calculator.</summary>
+    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
+    {
+    }
+
     /// <summary>A list of rows to pick from: the editor stores the ValueMember and shows the DisplayMember.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit
     {

@@ -57,10 +57,12 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                 switch (style)
                 {
                     case MessageStyle.Error:
+                    case MessageStyle.Fail:
                         box.Text = "错误";
                         icon = SystemIcons.Error;
                         break;
                     case MessageStyle.Warning:
+                    case MessageStyle.Delay:
                         box.Text = "警告";
                         icon = SystemIcons.Warning;
                         break;

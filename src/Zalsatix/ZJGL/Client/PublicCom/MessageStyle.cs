@@ -9,6 +9,9 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         Warning,
         Ask,
         Error,
-        Detail
+        Detail,
+        Default,
+        Delay,
+        Fail
     }
 }

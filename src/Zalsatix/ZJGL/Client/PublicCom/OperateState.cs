@@ -5,6 +5,8 @@ namespace Zalsatix.ZJGL.Client.PublicCom
     {
         Browse,
         Insert,
-        Edit
+        Edit,
+        /// <summary>A new record (the spelling RZZL_HTINF uses).</summary>
+        Input = Insert
     }
 }

@@ -6,6 +6,9 @@ namespace Zalsatix.ZJGL.Client.PublicCom.Help
     public class AccountHelp : HelpDialog
     {
         public string ZHBH = "";
+        /// <summary>The filters a caller hands over (unit, account nature, extra condition …). Kept only: no form opens the picker with them.</summary>
+        public string DWNM = "", ZHXZ = "", WhereSql = "", ZHZ = "", ZHZGLF = "", Oprater = "", NWBZ = "", DYKM = "", ZHFL = "",
+            ZHGLDWF = "", ZHState = "", JGNM = "", ClubXjjg = "", ClubXjdw = "", BZ = "";
         public ReturnedAccountInfo returnAccountHelp = new ReturnedAccountInfo();
 
         public AccountHelp() : base("账号帮助")
