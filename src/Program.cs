@@ -24,6 +24,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("合同登记", () => new ContractEntryForm { GNFLAG = "LR" }),
             Entry("合同复核", () => new ContractEntryForm { GNFLAG = "FH" }),
             Entry("合同修改", () => new ContractEntryForm { GNFLAG = "XG" }),
+            Entry("合同查询", () => new RZZL_HTCX_Frm()),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)

@@ -10,16 +10,19 @@ using Zalsatix.ZJGL.Client.PublicCom;
 
 namespace Zalsatix.Controls.ProjectManagement.Tests
 {
-    /// <summary>The contract detail (联查合同明细, RZZL_HTINF), opened the way the contract query opens it.</summary>
+    /// <summary>The contract detail (联查合同明细, RZZL_HTINF), opened from the contract query (联查合同).</summary>
     public class ContractDetailTests : IDisposable
     {
         private RZZL_HTINF form;
+        private RZZL_HTCX_Frm query;
 
         public void Dispose()
         {
             Ui.CloseDialogs();
             if (form != null)
                 Ui.Run(() => form.Dispose());
+            if (query != null)
+                Ui.Run(() => query.Dispose());
         }
 
         private static void SetInDatabase(string sql, params string[] args)
@@ -64,17 +67,8 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             SetInDatabase("insert into ZJRZZLHTBD (ZJRZZLHTBD_HTNM, ZJRZZLHTBD_XH, ZJRZZLHTBD_DATE, ZJRZZLHTBD_JE, ZJRZZLHTBD_YZT, ZJRZZLHTBD_XZT, "
                 + "ZJRZZLHTBD_YLV, ZJRZZLHTBD_XLV, ZJRZZLHTBD_JBR) values (@p0, 1, '20250301', 40000, '1', '3', 6, 9, '操作员')", htnm);
 
-            form = Ui.Run(() =>
-            {
-                RZZL_HTINF f = new RZZL_HTINF();
-                f.HTNM = htnm;
-                f.Tag = OperatorInfo.Current;
-                f.MdiParent = Ui.Main;
-                f.Text = "联查合同明细";
-                f.Show();
-                return f;
-            });
-            Ui.Idle();
+            query = ContractQueryTests.Open("T-DETAIL");
+            form = ContractQueryTests.DrillDown(query);
 
             Assert.Equal("联查合同明细", Ui.Run(() => form.Text));
             // a monthly rate: the units read per mille, and the fee and its rate stay as stored

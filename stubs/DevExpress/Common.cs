@@ -17,6 +17,7 @@ namespace DevExpress.Utils
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
         public AppearanceOptions Options { get; private set; }
+        public TextOptions TextOptions { get; private set; } = new TextOptions();
     }
 
     public class AppearanceOptions
@@ -24,7 +25,17 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
     }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public enum DefaultBoolean { Default, True, False }
 
     /// <summary>A .NET format string for values shown in a grid column.</summary>
     public class FormatInfo
@@ -33,7 +44,7 @@ namespace DevExpress.Utils
         public FormatType FormatType { get; set; }
     }
 
-    public enum FormatType { None, Numeric }
+    public enum FormatType { None, Numeric, Custom }
 
     /// <summary>A list that tells its owner when items are added or removed (the designer fills it with AddRange).</summary>
     public class ChangeNotifyingCollection<T> : Collection<T>

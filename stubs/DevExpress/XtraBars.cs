@@ -102,6 +102,11 @@ namespace DevExpress.XtraBars
         public string Text { get; set; } = "";
         public BarDockStyle DockStyle { get; set; }
 
+        /// <summary>Stored only: every bar is a row of its own at the top.</summary>
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarOptions OptionsBar { get; private set; } = new BarOptions();
+
         /// <summary>The items shown on this bar, in order.</summary>
         public LinkPersistInfoCollection LinksPersistInfo { get; private set; }
 
@@ -236,6 +241,13 @@ namespace DevExpress.XtraBars
     /// <summary>An edge of the form that bars dock to; BarManager docks and fills it.</summary>
     public class BarDockControl : Panel
     {
+    }
+
+    /// <summary>Stored only.</summary>
+    public class BarOptions
+    {
+        public bool MultiLine { get; set; }
+        public bool UseWholeRow { get; set; }
     }
 
     public class LinkPersistInfo

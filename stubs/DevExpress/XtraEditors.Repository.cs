@@ -21,6 +21,9 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>A free slot; the pickers keep the picked ID here.</summary>
         public object Tag { get; set; }
 
+        /// <summary>Stored only.</summary>
+        public bool AutoHeight { get; set; } = true;
+
         public bool ReadOnly
         {
             get { return readOnly; }

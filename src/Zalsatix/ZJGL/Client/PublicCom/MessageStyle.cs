@@ -12,6 +12,8 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         Detail,
         Default,
         Delay,
-        Fail
+        Fail,
+        TopRight,
+        Popup
     }
 }

@@ -18,6 +18,8 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         /// <summary>登录日期 yyyyMMdd</summary>
         public string LoginDate { get; set; } = "";
         public DateTime LoginTimeServer { get; set; }
+        /// <summary>The host's menu entry the form was opened from.</summary>
+        public string MenuGNID { get; set; } = "";
 
         /// <summary>The session's operator; the last fallback of every form's UserInfo.</summary>
         public static OperatorInfo Current;
