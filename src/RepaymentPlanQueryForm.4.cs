@@ -8,11 +8,8 @@ using System.Web;
 
 using Zalsatix.ZJGL.Client;
 
-using Zalsatix.ZJGL.Client.FrmBase;
 using Zalsatix.ZJGL.Client.PublicForm;
 using Zalsatix.ZJGL.Client.PublicCom;
-using Zalsatix.ZJGL.Client.PublicClass;
-using Zalsatix.ZJGL.Client.WSDL;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -484,6 +481,28 @@ namespace Zalsatix.Controls.ProjectManagement
 			}
 		}
 
+		/// <summary>
+		/// The footer sums of the plan grid, as the contract register's private copies give them to its own grid:
+		/// FieldName summed, FormatStr the display format (e.g. 本金合计:{0:N2}).
+		/// </summary>
+		private void InitSummeryField(String FieldName, String FormatStr)
+		{
+			DevExpress.XtraGrid.GridGroupSummaryItemCollection footSummaryCollection = new DevExpress.XtraGrid.GridGroupSummaryItemCollection(this.planGridView);
+			footSummaryCollection.Add(DevExpress.Data.SummaryItemType.Sum, FieldName, null, FormatStr);
+			this.planGridView.GroupSummary.Assign(footSummaryCollection);
+		}
+
+		private void InitSummeryColField(String FieldName, DevExpress.XtraGrid.Columns.GridColumn col, string FormatStr)
+		{
+			this.planGridView.OptionsView.ShowFooter = true;
+			this.planGridView.OptionsMenu.EnableColumnMenu = false;
+			this.planGridView.OptionsMenu.EnableFooterMenu = false;
+			this.planGridView.OptionsPrint.PrintFooter = true;
+			col.FieldName = FieldName;
+			col.SummaryItem.DisplayFormat = FormatStr;
+			col.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+		}
+
 		#endregion
 
 		#region
@@ -690,7 +709,7 @@ namespace Zalsatix.Controls.ProjectManagement
 			}
 		}
 
-		private void simpleButton5_Click(object sender, EventArgs e)
+		private void txt_dkqx_EditValueChanged(object sender, EventArgs e)
 		{
 
 		}
@@ -887,7 +906,7 @@ namespace Zalsatix.Controls.ProjectManagement
 
 		}
 
-		private void de_qsrq_Leave(object sender, EventArgs e)
+		private void de_jzrq_Leave(object sender, EventArgs e)
 		{
 			try
 			{
@@ -895,12 +914,6 @@ namespace Zalsatix.Controls.ProjectManagement
                 {
                     return;
                 }
-
-                string bfb = "0";
-
-                UI_DS.Tables[0].Rows[0]["ZJRZZLHT_LL"] = marginRateText.Text = bfb;
-                UI_DS.Tables[0].Rows[0]["ZJRZZLHT_DKLV"] = txt_cslv.Text = bfb;
-                UI_DS.Tables[0].Rows[0]["ZJRZZLHT_YQLV"] = overdueRateText.Text = bfb;
 
 			}
 			catch (Exception ee)
@@ -914,6 +927,11 @@ namespace Zalsatix.Controls.ProjectManagement
 		{
 			((DevExpress.XtraEditors.TextEdit)sender).SelectAll();
 
+		}
+
+		/// <summary>The fee rate of the read-only card stays as stored: leaving it changes nothing.</summary>
+		private void txt_cslv_Leave(object sender, EventArgs e)
+		{
 		}
 
 		private void txt_yhfd_Leave(object sender, EventArgs e)

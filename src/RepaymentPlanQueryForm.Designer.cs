@@ -666,7 +666,7 @@ namespace Zalsatix.Controls.ProjectManagement
             marginRateText.Properties.Mask.UseMaskAsDisplayFormat = true;
             marginRateText.Size = new Size(111, 21);
             marginRateText.TabIndex = 20;
-            marginRateText.Enter += new EventHandler(txt_fllx_Enter);
+            marginRateText.Enter += new EventHandler(txt_sxf_Click);
             marginRateText.Click += new EventHandler(txt_sxf_Click);
             // 
             // labelControl8
@@ -780,7 +780,7 @@ namespace Zalsatix.Controls.ProjectManagement
             feeText.Properties.Mask.UseMaskAsDisplayFormat = true;
             feeText.Size = new Size(190, 21);
             feeText.TabIndex = 15;
-            feeText.Enter += new EventHandler(txt_fllx_Enter);
+            feeText.Enter += new EventHandler(txt_sxf_Click);
             feeText.Click += new EventHandler(txt_sxf_Click);
             // 
             // loanTermText
@@ -797,7 +797,7 @@ namespace Zalsatix.Controls.ProjectManagement
             loanTermText.Size = new Size(88, 21);
             loanTermText.TabIndex = 10;
             loanTermText.EditValueChanged += new EventHandler(txt_dkqx_EditValueChanged);
-            loanTermText.Leave += new EventHandler(txt_dkqx_Leave);
+            loanTermText.Leave += new EventHandler(de_jzrq_Leave);
             loanTermText.Click += new EventHandler(txt_sxf_Click);
             // 
             // loanAmountText
@@ -814,7 +814,7 @@ namespace Zalsatix.Controls.ProjectManagement
             loanAmountText.Size = new Size(175, 21);
             loanAmountText.TabIndex = 13;
             loanAmountText.EditValueChanged += new EventHandler(cae_je_EditValueChanged);
-            loanAmountText.Enter += new EventHandler(txt_fllx_Enter);
+            loanAmountText.Enter += new EventHandler(txt_sxf_Click);
             loanAmountText.Click += new EventHandler(txt_sxf_Click);
             // 
             // labelControl37
@@ -898,7 +898,7 @@ namespace Zalsatix.Controls.ProjectManagement
             endDateEdit.Size = new Size(151, 21);
             endDateEdit.TabIndex = 7;
             endDateEdit.Leave += new EventHandler(de_jzrq_Leave);
-            endDateEdit.Enter += new EventHandler(de_jzrq_Enter);
+            endDateEdit.Enter += new EventHandler(txt_sxf_Click);
             // 
             // rateTypeLookUp
             // 
@@ -950,7 +950,7 @@ namespace Zalsatix.Controls.ProjectManagement
             startDateEdit.Size = new Size(166, 21);
             startDateEdit.TabIndex = 6;
             startDateEdit.Leave += new EventHandler(de_jzrq_Leave);
-            startDateEdit.Enter += new EventHandler(de_jzrq_Enter);
+            startDateEdit.Enter += new EventHandler(txt_sxf_Click);
             // 
             // txt_jkdw
             // 
@@ -1071,7 +1071,7 @@ namespace Zalsatix.Controls.ProjectManagement
             overdueRateText.Properties.Mask.UseMaskAsDisplayFormat = true;
             overdueRateText.Size = new Size(144, 21);
             overdueRateText.TabIndex = 21;
-            overdueRateText.Enter += new EventHandler(txt_fllx_Enter);
+            overdueRateText.Enter += new EventHandler(txt_sxf_Click);
             overdueRateText.Click += new EventHandler(txt_sxf_Click);
             // 
             // labelControl16
@@ -1147,7 +1147,7 @@ namespace Zalsatix.Controls.ProjectManagement
             txt_cslv.Size = new Size(126, 21);
             txt_cslv.TabIndex = 14;
             txt_cslv.Leave += new EventHandler(txt_cslv_Leave);
-            txt_cslv.Enter += new EventHandler(txt_fllx_Enter);
+            txt_cslv.Enter += new EventHandler(txt_sxf_Click);
             txt_cslv.Click += new EventHandler(txt_sxf_Click);
             // 
             // labelControl25
@@ -1365,7 +1365,7 @@ namespace Zalsatix.Controls.ProjectManagement
             repositoryItemCalcEdit1.EditFormat.FormatType = FormatType.Numeric;
             repositoryItemCalcEdit1.Mask.EditMask = "n2";
             repositoryItemCalcEdit1.Name = "repositoryItemCalcEdit1";
-            repositoryItemCalcEdit1.Enter += new EventHandler(repositoryItemCalcEdit1_Enter);
+            repositoryItemCalcEdit1.Enter += new EventHandler(txt_sxf_Click);
             // 
             // repositoryPlanDateEdit
             // 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors.Controls;
-using Zalsatix.ZJGL.Client.ZJGL_PublicClient.BasicClass_System;
 namespace Zalsatix.Controls.ProjectManagement
 {
     public partial class RepaymentPlanQueryForm : Zalsatix.ZJGL.Client.PublicForm.BaseForm_Simple

@@ -36,7 +36,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         }
 
         /// <summary>Picks the dictionary row with that code in the open picker dialog (its list shows 编号 and 名称).</summary>
-        private static void Pick(string code)
+        internal static void Pick(string code)
         {
             Form dialog = Ui.WaitForm(f => f is HelpDialog);
             Ui.Run(() =>

@@ -35,6 +35,8 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
+    public enum Locations { Default, Top, Right }
+
     public enum DefaultBoolean { Default, True, False }
 
     /// <summary>A .NET format string for values shown in a grid column.</summary>
@@ -44,7 +46,7 @@ namespace DevExpress.Utils
         public FormatType FormatType { get; set; }
     }
 
-    public enum FormatType { None, Numeric, Custom }
+    public enum FormatType { None, Numeric, DateTime, Custom }
 
     /// <summary>A list that tells its owner when items are added or removed (the designer fills it with AddRange).</summary>
     public class ChangeNotifyingCollection<T> : Collection<T>
@@ -111,12 +113,19 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public bool UseDefaultLookAndFeel { get; set; } = true;
+        public string SkinName { get; set; } = "";
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseWindowsXPTheme { get; set; }
     }
+
+    public enum LookAndFeelStyle { Skin, Flat }
 }
 
 namespace DevExpress.Data
 {
     public enum SummaryItemType { None, Sum }
+
+    public enum ColumnSortOrder { None, Ascending, Descending }
 }
 
 // Namespaces the forms only import: each needs one type so that its `using` compiles.
@@ -141,6 +150,16 @@ namespace DevExpress.Data.Helpers
 }
 
 namespace DevExpress.XtraTab.ViewInfo
+{
+    internal static class NamespacePlaceholder { }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    internal static class NamespacePlaceholder { }
+}
+
+namespace DevExpress.XtraGrid.Repository
 {
     internal static class NamespacePlaceholder { }
 }

@@ -213,10 +213,10 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A button with its LargeGlyph above the caption.</summary>
+    /// <summary>A button with its LargeGlyph (or, without one, its Glyph) above the caption.</summary>
     public class BarLargeButtonItem : BarItem
     {
-        Image largeGlyph;
+        Image largeGlyph, glyph;
 
         public Image LargeGlyph
         {
@@ -228,11 +228,21 @@ namespace DevExpress.XtraBars
             }
         }
 
+        public Image Glyph
+        {
+            get { return glyph; }
+            set
+            {
+                glyph = value;
+                UpdateLinks();
+            }
+        }
+
         internal override void UpdateLink(ToolStripItem link)
         {
             base.UpdateLink(link);
             if (link is ToolStripSeparator) return;
-            link.Image = largeGlyph;
+            link.Image = largeGlyph ?? glyph;
             link.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             link.TextImageRelation = TextImageRelation.ImageAboveText;
         }

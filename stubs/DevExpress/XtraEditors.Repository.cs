@@ -23,6 +23,7 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>Stored only.</summary>
         public bool AutoHeight { get; set; } = true;
+        public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
 
         public bool ReadOnly
         {
@@ -72,6 +73,10 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>A numeric mask only filters the keys typed; Text keeps no digit grouping.</summary>
         public MaskProperties Mask { get; private set; }
+
+        /// <summary>Stored only: the editor shows its value as it is (like the mask, no digit grouping).</summary>
+        public FormatInfo DisplayFormat { get; private set; } = new FormatInfo();
+        public FormatInfo EditFormat { get; private set; } = new FormatInfo();
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -83,19 +88,37 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public EditorButtonCollection Buttons { get; private set; }
+
+        /// <summary>Stored only.</summary>
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        System.Windows.Forms.ScrollBars scrollBars = System.Windows.Forms.ScrollBars.Vertical;
+
+        public System.Windows.Forms.ScrollBars ScrollBars
+        {
+            get { return scrollBars; }
+            set
+            {
+                scrollBars = value;
+                OnChanged();
+            }
+        }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
+        /// <summary>Stored only: the stand-in's calendar has no time part.</summary>
+        public RepositoryItemButtonEdit VistaTimeProperties { get; private set; } = new RepositoryItemButtonEdit();
     }
 
     /// <summary>A number editor with a calculator drop-down; the stand-in has no calculator.</summary>
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
     {
+        /// <summary>Raised by a grid's in-place editor of this item; the stand-in grid edits in its own cells, so never.</summary>
+        public event EventHandler Enter;
     }
 
     /// <summary>A list of rows to pick from: the editor stores the ValueMember and shows the DisplayMember.</summary>
@@ -211,6 +234,9 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
+        /// <summary>Stored only: the stand-in has no grayed state.</summary>
+        public object ValueGrayed { get; set; }
+
         public object ValueUnchecked
         {
             get { return valueUnchecked; }
@@ -247,6 +273,10 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Ellipsis, Combo }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    public enum BorderStyles { Default, NoBorder, Simple }
 
     public class EditorButton
     {
@@ -309,8 +339,22 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A column of a LookUpEdit's drop-down list.</summary>
     public class LookUpColumnInfo
     {
+        public LookUpColumnInfo() { }
+
+        /// <summary>Width, format, alignment and sort order are look only and not kept.</summary>
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible,
+            HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+            Visible = visible;
+        }
+
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
+
+        /// <summary>False leaves the column out of the drop-down list.</summary>
+        public bool Visible { get; set; } = true;
     }
 
     public class LookUpColumnInfoCollection : ChangeNotifyingCollection<LookUpColumnInfo>
@@ -328,5 +372,6 @@ namespace DevExpress.XtraEditors.Mask
 
         /// <summary>Stored only (e.g. "n2"); the stand-in does not group digits.</summary>
         public string EditMask { get; set; } = "";
+        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }

@@ -58,6 +58,8 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                 {
                     case MessageStyle.Error:
                     case MessageStyle.Fail:
+                    case MessageStyle.Exception:
+                    case MessageStyle.Hand:
                         box.Text = "错误";
                         icon = SystemIcons.Error;
                         break;
