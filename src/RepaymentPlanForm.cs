@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.XtraBars;
 using Zalsatix.ZJGL.Client.PublicCom;
 using Zalsatix.ZJGL.Client.PublicForm;

@@ -217,6 +217,18 @@ namespace DevExpress.XtraBars
     public class BarLargeButtonItem : BarItem
     {
         Image largeGlyph;
+        Image glyph;
+
+        /// <summary>Shown where no LargeGlyph is set.</summary>
+        public Image Glyph
+        {
+            get { return glyph; }
+            set
+            {
+                glyph = value;
+                UpdateLinks();
+            }
+        }
 
         public Image LargeGlyph
         {
@@ -232,7 +244,7 @@ namespace DevExpress.XtraBars
         {
             base.UpdateLink(link);
             if (link is ToolStripSeparator) return;
-            link.Image = largeGlyph;
+            link.Image = largeGlyph ?? glyph;
             link.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             link.TextImageRelation = TextImageRelation.ImageAboveText;
         }

@@ -72,6 +72,11 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>A numeric mask only filters the keys typed; Text keeps no digit grouping.</summary>
         public MaskProperties Mask { get; private set; }
+
+        /// <summary>Stored only, like the mask: the editor shows its text as it is.</summary>
+        public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; private set; } = new FormatInfo();
+        public FormatInfo EditFormat { get; private set; } = new FormatInfo();
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -91,6 +96,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
+        /// <summary>Stored only: the stand-in's calendar has no time part.</summary>
+        public RepositoryItemButtonEdit VistaTimeProperties { get; private set; } = new RepositoryItemButtonEdit();
     }
 
     /// <summary>A number editor with a calculator drop-down; the stand-in has no calculator.</summary>
@@ -201,6 +208,9 @@ namespace DevExpress.XtraEditors.Repository
         object valueChecked = true, valueUnchecked = false;
         string caption = "";
 
+        /// <summary>Stored only: a null value shows unchecked.</summary>
+        public StyleIndeterminate NullStyle { get; set; }
+
         public object ValueChecked
         {
             get { return valueChecked; }
@@ -247,6 +257,8 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Ellipsis, Combo }
+
+    public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
 
     public class EditorButton
     {
@@ -309,6 +321,15 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A column of a LookUpEdit's drop-down list.</summary>
     public class LookUpColumnInfo
     {
+        public LookUpColumnInfo() { }
+
+        /// <summary>Only the field and the caption are kept: the drop-down sizes, formats and orders its columns itself.</summary>
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+        }
+
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
     }
@@ -328,5 +349,7 @@ namespace DevExpress.XtraEditors.Mask
 
         /// <summary>Stored only (e.g. "n2"); the stand-in does not group digits.</summary>
         public string EditMask { get; set; } = "";
+        public bool BeepOnError { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }

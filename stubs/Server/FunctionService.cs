@@ -37,6 +37,9 @@ namespace RZZLServer
             errMsg = "";
             try
             {
+                // a client's block BEGIN … END; runs as it is in a DO block: all of it, or on an error none
+                if (sql.TrimStart().StartsWith("BEGIN", StringComparison.OrdinalIgnoreCase))
+                    sql = "DO $block$ " + sql + " $block$";
                 using (var connection = Db.Open())
                     Db.Execute(connection, sql, args);
                 return true;

@@ -27,6 +27,26 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             return false;
         }
 
+        /// <summary>"HasChanges" when the data sets differ (as DataSetHasChanges), else "".</summary>
+        public static string IfDataSetHasChanges(DataSet current, DataSet baseline)
+        {
+            return DataSetHasChanges(current, baseline) ? "HasChanges" : "";
+        }
+
+        /// <summary>"HasChanges" when the tables differ in rows, columns or any value, else "" (also for two nulls).</summary>
+        public static string IfDataTableHasChanges(DataTable current, DataTable baseline)
+        {
+            if (current == null || baseline == null)
+                return current != baseline ? "HasChanges" : "";
+            if (current.Rows.Count != baseline.Rows.Count || current.Columns.Count != baseline.Columns.Count)
+                return "HasChanges";
+            for (int r = 0; r < current.Rows.Count; r++)
+                for (int c = 0; c < current.Columns.Count; c++)
+                    if (!SameValue(current.Rows[r][c], baseline.Rows[r][c]))
+                        return "HasChanges";
+            return "";
+        }
+
         /// <summary>Null and "" are the same; numbers compare by value, whatever their type or text.</summary>
         internal static bool SameValue(object a, object b)
         {

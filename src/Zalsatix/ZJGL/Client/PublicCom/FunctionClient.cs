@@ -134,6 +134,12 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             return Execute("delete from " + table + " where " + where, ref errMsg);
         }
 
+        /// <summary>Runs a statement or a block of them (BEGIN … END;) as it is: all of it or, on an error, none.</summary>
+        public static bool ExecSQL(string sql, ref string errMsg)
+        {
+            return Execute(sql, ref errMsg);
+        }
+
         public static bool UpdateBill(string table, string column, string value, string where, ref string errMsg)
         {
             return Execute("update " + table + " set " + column + " = @p0 where " + where, ref errMsg, value);

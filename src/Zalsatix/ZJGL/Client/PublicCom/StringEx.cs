@@ -16,5 +16,14 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                 length += c > 127 ? 2 : 1;
             return length > maxLength ? "长度不能超过" + maxLength + "个字节（一个汉字占两个字节）！" : "";
         }
+
+        /// <summary>A yyyyMMdd date as yyyy-MM-dd (with that separator); any other text comes back as it is.</summary>
+        public static string GetShowRQ(string rq, string separator)
+        {
+            long digits;
+            if (rq == null || rq.Length != 8 || !long.TryParse(rq, out digits))
+                return rq;
+            return rq.Substring(0, 4) + separator + rq.Substring(4, 2) + separator + rq.Substring(6, 2);
+        }
     }
 }
