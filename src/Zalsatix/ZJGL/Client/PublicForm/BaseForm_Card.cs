@@ -14,6 +14,7 @@ namespace Zalsatix.ZJGL.Client.PublicForm
         {
             panel.Name = "panel";
             groupControl.Name = "groupControl";
+            groupControl.Padding = new System.Windows.Forms.Padding(3);   // no caption: the card's boxes start at its border
             panel.Controls.Add(groupControl);
             Controls.Add(panel);
         }
