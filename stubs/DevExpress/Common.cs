@@ -118,7 +118,7 @@ namespace DevExpress.LookAndFeel
         public bool UseWindowsXPTheme { get; set; }
     }
 
-    public enum LookAndFeelStyle { Skin, Flat }
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 }
 
 namespace DevExpress.Data

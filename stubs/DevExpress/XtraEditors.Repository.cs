@@ -224,6 +224,9 @@ namespace DevExpress.XtraEditors.Repository
         object valueChecked = true, valueUnchecked = false;
         string caption = "";
 
+        /// <summary>Stored only: a null value shows unchecked.</summary>
+        public StyleIndeterminate NullStyle { get; set; }
+
         public object ValueChecked
         {
             get { return valueChecked; }
@@ -277,6 +280,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public enum BorderStyles { Default, NoBorder, Simple }
+    public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
 
     public class EditorButton
     {
@@ -372,6 +376,7 @@ namespace DevExpress.XtraEditors.Mask
 
         /// <summary>Stored only (e.g. "n2"); the stand-in does not group digits.</summary>
         public string EditMask { get; set; } = "";
+        public bool BeepOnError { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
