@@ -17,6 +17,9 @@ INSERT INTO zjbzll VALUES ('JG0001', '20000101', 0, 12, 4.35), ('JG0001', '20000
   ('JG0001', '20000101', 60, 0, 4.90);
 INSERT INTO zjxtpz VALUES ('JG0001', 'WBXDQYRQ', '20000101');
 INSERT INTO zjxmzd VALUES ('P001', 'P001', '示范项目', 'JG0001');
+-- accounts of the institution's own unit and of the lessees
+INSERT INTO zjzh VALUES ('ZH0000', '6220000000000001', '示范融资租赁中心结算户', 'DW0000'),
+  ('ZH0001', '6220000000000101', '甲制造有限公司基本户', 'DW0001'), ('ZH0002', '6220000000000201', '乙物流有限公司基本户', 'DW0002');
 -- captions of the contract columns in the change log
 INSERT INTO zjzqzwbgdz VALUES ('ZJRZZLHT_HTBH', '合同编号'), ('ZJRZZLHT_HTJE', '合同金额'), ('ZJRZZLHT_DKQX', '租赁期限'),
   ('ZJRZZLHT_KSRQ', '起租日期'), ('ZJRZZLHT_DQRQ', '到期日期'), ('ZJRZZLHT_LL', '利率'), ('ZJRZZLHT_YQLV', '逾期利率'),

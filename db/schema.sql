@@ -21,6 +21,9 @@ CREATE TABLE zjbzll (f_jgnm varchar(36), f_sxrq varchar(8), f_qxks numeric, f_qx
   PRIMARY KEY (f_jgnm, f_sxrq, f_qxks));
 CREATE TABLE zjxtpz (f_jgnm varchar(36), f_key varchar(50), f_value varchar(200), PRIMARY KEY (f_jgnm, f_key));
 CREATE TABLE zjzqzwbgdz (zjzqzwbgdz_dzzd varchar(50) PRIMARY KEY, zjzqzwbgdz_dzbz varchar(100));
+-- accounts of the units (ZJZH_DWNM); the account pickers read them through VW_NBTJ_ZHINF
+CREATE TABLE zjzh (zjzh_zhnm varchar(36) PRIMARY KEY, zjzh_zhbh varchar(50), zjzh_zhmc varchar(100), zjzh_dwnm varchar(36));
+CREATE VIEW vw_nbtj_zhinf AS SELECT * FROM zjzh;
 
 -- Contracts and what hangs on them
 CREATE TABLE zjrzzlht (

@@ -700,6 +700,8 @@ namespace Zalsatix.Controls.ProjectManagement
                     SELECTDR.AcceptChanges();
                     UI_HTZT_DS_OLD = UI_HTZT_DS.Copy();
                     ContractRow["ZJRZZLHT_HTZT"] = SELECTDR["ZJRZZLHTBD_XZT"].ToString();
+                    ContractRow["HTZTMC"] = RPC_HTZT_XZT.GetDisplayText(ContractRow["ZJRZZLHT_HTZT"]);
+                    contractDataSet.Tables[0].Rows[0].ItemArray = ContractRow.ItemArray;
                     contractDataSet.AcceptChanges();
                 }
                 else if (FLAG == "ZTBGPAGE_QXFH")
@@ -708,6 +710,8 @@ namespace Zalsatix.Controls.ProjectManagement
                     SELECTDR.AcceptChanges();
                     UI_HTZT_DS_OLD = UI_HTZT_DS.Copy();
                     ContractRow["ZJRZZLHT_HTZT"] = SELECTDR["ZJRZZLHTBD_YZT"].ToString();
+                    ContractRow["HTZTMC"] = RPC_HTZT_XZT.GetDisplayText(ContractRow["ZJRZZLHT_HTZT"]);
+                    contractDataSet.Tables[0].Rows[0].ItemArray = ContractRow.ItemArray;
                     contractDataSet.AcceptChanges();
                 }
                       

@@ -97,7 +97,8 @@ namespace Zalsatix.Controls.ProjectManagement
                             }
                             else if (this.GNFLAG.Trim() == "ZTBG")
                             {
-                                UI_HTZT_DS.RejectChanges();
+                                UI_HTZT_DS.Clear();
+                                UI_HTZT_DS.Merge(UI_HTZT_DS_OLD);
                             }
                             return true;
                         }
@@ -141,9 +142,9 @@ namespace Zalsatix.Controls.ProjectManagement
                     string tempStr = "";
                     // Counts rows with an empty or null reviewer and a lower sequence number than
                     // the selected row. The sequence number goes into the filter unquoted, so it
-                    // must be numeric. The save is refused only when the count is above one.
+                    // must be numeric. The save is refused when any such row exists.
                     tempStr = UI_HTZT_DS.Tables[0].Compute("COUNT(ZJRZZLHTBD_XH)", string.Format("(  ZJRZZLHTBD_FHR  = '' or ZJRZZLHTBD_FHR  is null  )  AND  ZJRZZLHTBD_XH< {0}  " , this.SELECTDR["ZJRZZLHTBD_XH"].ToString())).ToString();
-                    if (Convert.ToInt32(tempStr.Trim()) >1 )
+                    if (Convert.ToInt32(tempStr.Trim()) >0 )
                     {
                         errMsg = "有未复核单据不能保存!";
                         return false;
@@ -247,10 +248,10 @@ namespace Zalsatix.Controls.ProjectManagement
                     }
                    
                     string tempStr = "";
-                    // Same rule as for saving: more than one unreviewed row with a lower sequence
-                    // number blocks the review.
+                    // Same rule as for saving: an unreviewed row with a lower sequence number
+                    // blocks the review.
                     tempStr = UI_HTZT_DS.Tables[0].Compute("COUNT(ZJRZZLHTBD_XH)", string.Format(" (TRIM(ZJRZZLHTBD_FHR)  = '' OR  ZJRZZLHTBD_FHR IS NULL )   AND  ZJRZZLHTBD_XH< {0}  " , this.SELECTDR["ZJRZZLHTBD_XH"].ToString())).ToString();
-                    if (Convert.ToInt32(tempStr.Trim()) >1 )
+                    if (Convert.ToInt32(tempStr.Trim()) >0 )
                     {
                         errMsg = "生效日期更早的利率记录未复核，请先复核之！"; return false;
                     }
@@ -279,9 +280,9 @@ namespace Zalsatix.Controls.ProjectManagement
 
                     string tempStr = "";
                     // Counts reviewed rows with a higher sequence number than the selected row.
-                    // Cancelling is refused when more than one exists.
+                    // Cancelling is refused when any exists.
                     tempStr = UI_HTZT_DS.Tables[0].Compute("COUNT(ZJRZZLHTBD_FHR)", string.Format("  ZJRZZLHTBD_FHR  <> ''    AND  ZJRZZLHTBD_XH> {0}  ", this.SELECTDR["ZJRZZLHTBD_XH"].ToString())).ToString();
-                    if (Convert.ToInt32(tempStr.Trim()) > 1)
+                    if (Convert.ToInt32(tempStr.Trim()) > 0)
                     {
                         errMsg = "只能依次取消复核！"; return false;
                     }

@@ -17,19 +17,19 @@ namespace Zalsatix.Controls.ProjectManagement
     public class RZZL_HTCX_IndexFrm : XtraForm
     {
         public GroupControl groupControl = new GroupControl();
-        private readonly TextEdit htbhText = new TextEdit();
-        private readonly LookUpEdit bzLookUp = new LookUpEdit();
-        private readonly LookUpEdit ywlxLookUp = new LookUpEdit();
-        private readonly LookUpEdit qxlbLookUp = new LookUpEdit();
-        private readonly TextEdit dkqxText = new TextEdit();
-        private readonly ButtonEdit dwButton = new ButtonEdit();
-        private readonly ButtonEdit yhButton = new ButtonEdit();
-        private readonly TextEdit ksjeText = new TextEdit();
-        private readonly TextEdit jzjeText = new TextEdit();
-        private readonly DateEdit sqksDate = new DateEdit();
-        private readonly DateEdit sqjzDate = new DateEdit();
-        private readonly DateEdit dqksDate = new DateEdit();
-        private readonly DateEdit dqjzDate = new DateEdit();
+        protected readonly TextEdit htbhText = new TextEdit();
+        protected readonly LookUpEdit bzLookUp = new LookUpEdit();
+        protected readonly LookUpEdit ywlxLookUp = new LookUpEdit();
+        protected readonly LookUpEdit qxlbLookUp = new LookUpEdit();
+        protected readonly TextEdit dkqxText = new TextEdit();
+        protected readonly ButtonEdit dwButton = new ButtonEdit();
+        protected readonly ButtonEdit yhButton = new ButtonEdit();
+        protected readonly TextEdit ksjeText = new TextEdit();
+        protected readonly TextEdit jzjeText = new TextEdit();
+        protected readonly DateEdit sqksDate = new DateEdit();
+        protected readonly DateEdit sqjzDate = new DateEdit();
+        protected readonly DateEdit dqksDate = new DateEdit();
+        protected readonly DateEdit dqjzDate = new DateEdit();
         private readonly CompanyHelp companyHelp = new CompanyHelp();
         private readonly BankHelp bankHelp = new BankHelp();
         private readonly HTGLPublicFunction htgl = new HTGLPublicFunction();
@@ -135,12 +135,12 @@ namespace Zalsatix.Controls.ProjectManagement
             FunctionClient.relatingLookupAndData(lookUp, ds.Tables[0], "F_BH", "F_MC", "");
         }
 
-        private static string Value(BaseEdit edit)
+        protected static string Value(BaseEdit edit)
         {
             return Convert.ToString(edit is DateEdit ? (edit.EditValue is DateTime ? ((DateTime)edit.EditValue).ToString("yyyyMMdd") : "") : edit.EditValue ?? "").Trim();
         }
 
-        private void Take()
+        protected virtual void Take()
         {
             Frm.JSZXNM = User.JGNM;
             Frm.DWNM = Convert.ToString(dwButton.Tag);

@@ -26,7 +26,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         }
 
         /// <summary>Registers a contract in LR mode, with a generated plan if asked, and closes the register.</summary>
-        private static string Register(string htbh, bool withPlan)
+        internal static string Register(string htbh, bool withPlan)
         {
             ContractEntryForm entry = Ui.Open<ContractEntryForm>("合同登记");
             ContractEntryTests.FillCard(entry, htbh, "120000", "3");

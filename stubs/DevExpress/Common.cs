@@ -44,7 +44,10 @@ namespace DevExpress.Utils
         public FormatType FormatType { get; set; }
     }
 
-    public enum FormatType { None, Numeric, Custom }
+    public enum FormatType { None, Numeric, Custom, DateTime }
+
+    /// <summary>Where a group shows its caption. Stored only: the stand-in shows it at the top.</summary>
+    public enum Locations { Top }
 
     /// <summary>A list that tells its owner when items are added or removed (the designer fills it with AddRange).</summary>
     public class ChangeNotifyingCollection<T> : Collection<T>
@@ -111,12 +114,19 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public bool UseDefaultLookAndFeel { get; set; } = true;
+        public string SkinName { get; set; } = "";
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseWindowsXPTheme { get; set; }
     }
+
+    public enum LookAndFeelStyle { Flat }
 }
 
 namespace DevExpress.Data
 {
     public enum SummaryItemType { None, Sum }
+
+    public enum ColumnSortOrder { None }
 }
 
 // Namespaces the forms only import: each needs one type so that its `using` compiles.

@@ -218,6 +218,9 @@ namespace DevExpress.XtraBars
     {
         Image largeGlyph;
 
+        /// <summary>Stored only: the button shows its LargeGlyph.</summary>
+        public Image Glyph { get; set; }
+
         public Image LargeGlyph
         {
             get { return largeGlyph; }
@@ -238,6 +241,11 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>A button with its caption.</summary>
+    public class BarButtonItem : BarItem
+    {
+    }
+
     /// <summary>An edge of the form that bars dock to; BarManager docks and fills it.</summary>
     public class BarDockControl : Panel
     {
@@ -255,6 +263,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) : this(item, false) { }
 
         /// <summary>beginGroup puts a separator before the item.</summary>
+        /// <summary>A link with its own paint style (stored only).</summary>
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item, false) { }
+
         public LinkPersistInfo(BarItem item, bool beginGroup)
         {
             Item = item;
@@ -284,6 +295,8 @@ namespace DevExpress.XtraBars
     public enum BarItemVisibility { Always, Never }
 
     public enum BarItemPaintStyle { Standard, CaptionGlyph }
+
+    public enum BarLinkUserDefines { PaintStyle }
 
     public enum BarDockStyle { Top }
 

@@ -72,6 +72,11 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>A numeric mask only filters the keys typed; Text keeps no digit grouping.</summary>
         public MaskProperties Mask { get; private set; }
+
+        /// <summary>Stored only: the editor shows the value's own text.</summary>
+        public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; private set; } = new FormatInfo();
+        public FormatInfo EditFormat { get; private set; } = new FormatInfo();
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -83,14 +88,21 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public EditorButtonCollection Buttons { get; private set; }
+
+        /// <summary>Stored only.</summary>
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        /// <summary>Stored only: a memo scrolls vertically.</summary>
+        public System.Windows.Forms.ScrollBars ScrollBars { get; set; }
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
+        /// <summary>The settings of a time part. Stored only: the stand-in edits dates.</summary>
+        public RepositoryItemButtonEdit VistaTimeProperties { get; private set; } = new RepositoryItemButtonEdit();
     }
 
     /// <summary>A number editor with a calculator drop-down; the stand-in has no calculator.</summary>
@@ -156,6 +168,12 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
+        /// <summary>The DisplayMember of the row whose ValueMember is the value; "" when none matches.</summary>
+        public string GetDisplayText(object editValue)
+        {
+            return GetDisplayText(FindRow(editValue));
+        }
+
         internal string GetDisplayText(DataRowView row)
         {
             DataColumnCollection columns = row == null ? null : row.DataView.Table.Columns;
@@ -211,6 +229,9 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
+        /// <summary>Stored only: the stand-in has no third state.</summary>
+        public object ValueGrayed { get; set; }
+
         public object ValueUnchecked
         {
             get { return valueUnchecked; }
@@ -247,6 +268,10 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Ellipsis, Combo }
+
+    public enum BorderStyles { Simple }
+
+    public enum TextEditStyles { DisableTextEditor, HideTextEditor }
 
     public class EditorButton
     {
@@ -309,6 +334,15 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A column of a LookUpEdit's drop-down list.</summary>
     public class LookUpColumnInfo
     {
+        public LookUpColumnInfo() { }
+
+        /// <summary>A column of the list (field and caption); the width, format, alignment and order are not used.</summary>
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+        }
+
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
     }
@@ -328,5 +362,8 @@ namespace DevExpress.XtraEditors.Mask
 
         /// <summary>Stored only (e.g. "n2"); the stand-in does not group digits.</summary>
         public string EditMask { get; set; } = "";
+
+        /// <summary>Stored only.</summary>
+        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
