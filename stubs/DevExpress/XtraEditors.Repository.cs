@@ -179,6 +179,12 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
+        /// <summary>The DisplayMember of the row whose ValueMember is the value; "" when none matches.</summary>
+        public string GetDisplayText(object editValue)
+        {
+            return GetDisplayText(FindRow(editValue));
+        }
+
         internal string GetDisplayText(DataRowView row)
         {
             DataColumnCollection columns = row == null ? null : row.DataView.Table.Columns;
