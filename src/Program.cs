@@ -25,6 +25,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("合同复核", () => new ContractEntryForm { GNFLAG = "FH" }),
             Entry("合同修改", () => new ContractEntryForm { GNFLAG = "XG" }),
             Entry("合同查询", () => new RZZL_HTCX_Frm()),
+            Entry("合同还款记录", () => new RZZL_HTCS()),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)

@@ -124,7 +124,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// <summary>
         /// webservice处理过程定义
         /// </summary>
-        public ZJGL_RZZL_HTWebSer webObj
+        public global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer webObj
         {
             get
             {
@@ -132,7 +132,7 @@ namespace Zalsatix.Controls.ProjectManagement
                 // reuse the same instance.
                 if (_server == null)
                 {
-                    _server = new ZJGL_RZZL_HTWebSer();
+                    _server = new global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer();
                     _server.Url = ClientURLReset.ResetService(_server);
                 }
                 return _server;
@@ -857,7 +857,7 @@ namespace Zalsatix.Controls.ProjectManagement
                         return;
                     }
                 }
-                if (this.TABC.SelectedTabPage.Name.Trim().ToUpper() == "HTFHKJLPAGE")
+                if (e.Page.Name.Trim().ToUpper() == "HTFHKJLPAGE")
                 {
                     btn_Save.Enabled = true;
                 }

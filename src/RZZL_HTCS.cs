@@ -3,37 +3,18 @@ using System.Data;
 using System.Windows.Forms;
 using Zalsatix.ZJGL.Client.PublicForm;
 using DevExpress.XtraEditors;
-using Zalsatix.Platform.Control.WinForm;
-using Zalsatix.Platform.Control.WinForm.AdvReport;
-using Zalsatix.Platform.Control.WinForm.AdvQuery;
-using Zalsatix.Platform.Control.WinForm.ChartControl;
-using Zalsatix.Platform.Control.WinForm.Complex;
-using Zalsatix.Platform.Control.WinForm.Treeview;
-using Zalsatix.Platform.Control.WinForm.Toolbar;
-using Zalsatix.Platform.Control.WinForm.TabPane;
 using DevExpress.XtraGrid.Columns;
-using Zalsatix.ZJGL.Client.Common;
 using DevExpress.XtraGrid.Views.Grid;
-using Zalsatix.Platform.Application;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraBars;
-using Zalsatix.Platform.Core.Api;
 using Zalsatix.ZJGL.Client;
-using Zalsatix.Platform.WindowsUI;
-using Zalsatix.Platform.Core;
-using Zalsatix.Platform.Core.Business;
-using Zalsatix.Platform.Control.WinForm.LabelButton;
-using Zalsatix.Platform.Control.WinForm.FuncButtonPanel;
-using Zalsatix.WasForms.ClientCommon.BaseFunction;
-using Zalsatix.Platform.Control.WinForm.Specialized;
 using System.Windows.Forms.DataVisualization.Charting;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HTWebSer;
 using System.Web.Services.Protocols;
-using Zalsatix.ZJGL.Client.ZJGLXMLServer;
 
 namespace Zalsatix.Controls.ProjectManagement
 {

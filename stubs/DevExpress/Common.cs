@@ -130,6 +130,11 @@ namespace DevExpress.XtraGrid.Views.Layout
     internal static class NamespacePlaceholder { }
 }
 
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    internal static class NamespacePlaceholder { }
+}
+
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     internal static class NamespacePlaceholder { }

@@ -129,6 +129,16 @@ namespace Zalsatix.ZJGL.Client.PublicCom
             return ds.Tables[0].Rows.Count;
         }
 
+        /// <summary>An institution's setting (ZJXTPZ); value is "" when it is not set. False when the read fails.</summary>
+        public static bool GetConfig(string jgnm, string key, ref string value, ref string errMsg)
+        {
+            DataSet ds = null;
+            if (!Query("select F_VALUE from ZJXTPZ where F_JGNM = @p0 and F_KEY = @p1", ref ds, ref errMsg, jgnm, key))
+                return false;
+            value = ds.Tables[0].Rows.Count > 0 ? Convert.ToString(ds.Tables[0].Rows[0][0]) : "";
+            return true;
+        }
+
         public static bool DeleteData(string table, string where, ref string errMsg)
         {
             return Execute("delete from " + table + " where " + where, ref errMsg);

@@ -6,6 +6,9 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         Browse,
         Insert,
         Edit,
+        /// <summary>A new record and a changed one (the spellings RZZL_HTCS uses).</summary>
+        Add = Insert,
+        Revise = Edit,
         /// <summary>A new record (the spelling RZZL_HTINF uses).</summary>
         Input = Insert
     }
