@@ -28,6 +28,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("还款计划及还款情况查询", () => new RepaymentPlanQueryForm { GNFLAG = "CX" }),
             Entry("还款计划维护", () => new RepaymentPlanForm()),
             Entry("合同状态变更", () => new ContractStatusChangeForm { GNFLAG = "ZTBG" }),
+            Entry("合同还款记录", () => new RZZL_HTCS()),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)

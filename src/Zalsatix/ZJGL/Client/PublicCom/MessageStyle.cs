@@ -7,6 +7,7 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         Information,
         None,
         Ok,
+        Message,
         Simple,
         Warning,
         Ask,

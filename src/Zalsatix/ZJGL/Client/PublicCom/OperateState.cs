@@ -6,9 +6,10 @@ namespace Zalsatix.ZJGL.Client.PublicCom
         Browse,
         Insert,
         Edit,
-        /// <summary>A new record and a changed one (the spellings RepaymentPlanQueryForm uses).</summary>
+        /// <summary>A new record and a changed one (the spellings RepaymentPlanQueryForm and RZZL_HTCS use).</summary>
         Add = Insert,
         Change = Edit,
+        Revise = Edit,
         /// <summary>A new record (the spelling RZZL_HTINF uses).</summary>
         Input = Insert
     }
