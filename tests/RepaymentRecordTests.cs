@@ -111,9 +111,9 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void OpeningNeedsTheCreditSettingThenListsTheReviewedContractsWithTheFocusedCard()
         {
-            RegisterReviewed("T-HK1-A");
-            RegisterReviewed("T-HK1-B");
-            ContractQueryTests.Register("T-HK1-C", "50000");
+            RegisterReviewed("T-RR1-A");
+            RegisterReviewed("T-RR1-B");
+            ContractQueryTests.Register("T-RR1-C", "50000");
             string err = "";
             Assert.True(FunctionClient.Execute("delete from ZJXTPZ where F_JGNM = @p0 and F_KEY = 'WBXDQYRQ'", ref err, "JG0001"), err);
             try
@@ -131,24 +131,24 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
 
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
             Assert.Equal("合同还款记录", Ui.Run(() => form.Text));
-            Assert.Equal(new[] { "T-HK1-A", "T-HK1-B" }, Listed("T-HK1-"));
-            Focus("T-HK1-B");
+            Assert.Equal(new[] { "T-RR1-A", "T-RR1-B" }, Listed("T-RR1-"));
+            Focus("T-RR1-B");
             Tab("HTPage");
             Ui.Idle();
             Assert.Equal("合同内容", Shown());
-            Assert.Equal(new[] { "T-HK1-B", "甲制造有限公司", "示范银行", "融资租赁", "120000.00", "人民币", "3", "2025-01-15", "2025-04-15", "年利率", "等额本金法", "操作员" },
+            Assert.Equal(new[] { "T-RR1-B", "甲制造有限公司", "示范银行", "融资租赁", "120000.00", "人民币", "3", "2025-01-15", "2025-04-15", "年利率", "等额本金法", "操作员" },
                 new[] { "txt_htbh", "txt_jkdw", "btn_dkyh", "lp_ywLX", "AmountEdit", "lp_bz", "txt_dkqx", "de_qsrq", "de_jzrq", "lp_lvlx", "lp_jxfs", "lb_djr" }.Select(Text));
             Tab("HTList");
-            Focus("T-HK1-A");
-            Assert.Equal("T-HK1-A", Text("txt_htbh"));
+            Focus("T-RR1-A");
+            Assert.Equal("T-RR1-A", Text("txt_htbh"));
         }
 
         [Fact]
         public void RepaymentRecordTabShowsThePayoutAndThePlanOfTheFocusedContract()
         {
-            RegisterReviewed("T-HK2");
+            RegisterReviewed("T-RR2");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
-            Focus("T-HK2");
+            Focus("T-RR2");
             Tab("RepaymentRecordPage");
             Ui.Idle();
             Assert.Equal("还款记录", Shown());
@@ -163,9 +163,9 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void EditUnlocksThePaidFlagAndTheNoteAndSaveStoresTheChangedRows()
         {
-            string htnm = RegisterReviewed("T-HK3");
+            string htnm = RegisterReviewed("T-RR3");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
-            Focus("T-HK3");
+            Focus("T-RR3");
             Tab("RepaymentRecordPage");
             Ui.Idle();
             DataGridView plan = Cells("gridFHKJH");
@@ -186,9 +186,9 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void LeavingTheTabOrClosingWithUnsavedChangesAsksFirst()
         {
-            string htnm = RegisterReviewed("T-HK4");
+            string htnm = RegisterReviewed("T-RR4");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
-            Focus("T-HK4");
+            Focus("T-RR4");
             Tab("RepaymentRecordPage");
             Ui.Click(form, "编辑");
             Ui.Idle();
@@ -216,9 +216,9 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void LesseeAndLessorPickersFillTheCard()
         {
-            RegisterReviewed("T-HK5");
+            RegisterReviewed("T-RR5");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
-            Focus("T-HK5");
+            Focus("T-RR5");
             Tab("HTPage");
             Ui.Idle();
             Func<string, string> card = column => Ui.Run(() => Ui.Get<DataSet>(form, "UI_DS").Tables[0].Rows[0][column].ToString());
