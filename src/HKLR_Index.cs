@@ -12,7 +12,7 @@ namespace Zalsatix.Controls.ProjectManagement
 {
     /// <summary>
     /// The contract picker of the repayment forms: lists the contracts (VW_ZJRZZLHT) of the operator's institution
-    /// that the mode GNFLAG works on (LR: reviewed and in force; FH: with repayments not yet reviewed; "": all),
+    /// that the mode GNFLAG works on (LR: reviewed and in force; FH: with repayments, to review or to take back; "": all),
     /// filtered by contract number. OK hands back the whole list (dsHT) and the chosen row's index in it
     /// (HTListPostion.Position), so that the caller can step to the previous and next contract.
     /// </summary>
@@ -73,7 +73,7 @@ namespace Zalsatix.Controls.ProjectManagement
             if (GNFLAG == "LR")
                 sql += " and coalesce(ZJRZZLHT_FHR, '') <> '' and ZJRZZLHT_HTZT in ('1', '2', '3')";
             if (GNFLAG == "FH")
-                sql += " and exists (select 1 from ZJRZZLFHK where ZJRZZLFHK_HTNM = ZJRZZLHT_HTNM and ZJRZZLFHK_YWFX = '2' and coalesce(ZJRZZLFHK_FHR, '') = '')";
+                sql += " and exists (select 1 from ZJRZZLFHK where ZJRZZLFHK_HTNM = ZJRZZLHT_HTNM and ZJRZZLFHK_YWFX = '2')";
             DataSet ds = null;
             string errMsg = "";
             if (!FunctionClient.Query(sql + " order by ZJRZZLHT_HTBH", ref ds, ref errMsg, user.JGNM, htbhText.Text.Trim()))

@@ -34,7 +34,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// visibility.
         /// </summary>
         private string vGNFLAG = "";
-        ZJGL_RZZL_HKWebSer _server;
+        global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HKWebSer.ZJGL_RZZL_HKWebSer _server;
         #endregion
         #region 功能标志
         public string GNFLAG
@@ -89,7 +89,7 @@ namespace Zalsatix.Controls.ProjectManagement
             }
             // The service is created before the contract query runs, because the delete, save and
             // review handlers all call _server.
-            this._server = new ZJGL_RZZL_HKWebSer();
+            this._server = new global::Zalsatix.RZZL.Controls.ZJGL_RZZL.ZJGL_RZZL_HKWebSer.ZJGL_RZZL_HKWebSer();
             _server.Url = ClientURLReset.ResetService(_server);
             // The contract picker opens straight away on load.
             btn_QueryBargain_ItemClick(sender, null);

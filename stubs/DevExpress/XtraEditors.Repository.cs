@@ -368,7 +368,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric }
+    public enum MaskType { None, Numeric, Regular }
 
     public class MaskProperties
     {

@@ -5,6 +5,7 @@ namespace Zalsatix.ZJGL.Client.PublicCom
     {
         Prompt,
         Information,
+        Result,
         None,
         Ok,
         Simple,
