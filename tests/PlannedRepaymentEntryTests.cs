@@ -168,7 +168,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         }
 
         [Fact]
-        public void OpeningShowsTheContractItsRepaymentsAndUnpaidPlanAndStepsAndFilters()
+        public void OpeningShowsTheChosenContractWithItsUnpaidPlanStepsAndFilters()
         {
             Register("T-PR1-A", "3", null);
             Register("T-PR1-B", "3", null);
