@@ -29,6 +29,8 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("还款计划维护", () => new RepaymentPlanForm()),
             Entry("合同状态变更", () => new ContractStatusChangeForm { GNFLAG = "ZTBG" }),
             Entry("合同还款记录", () => new RZZL_HTCS()),
+            Entry("还款录入", () => new PlannedRepaymentEntryForm { GNFLAG = "LR" }),
+            Entry("还款复核", () => new PlannedRepaymentEntryForm { GNFLAG = "FH" }),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)
