@@ -158,11 +158,12 @@ namespace Zalsatix.Controls.ProjectManagement
                     this.btn_Query.Enabled = true;
                     this.btn_plxg.Enabled = true;
                 }
-                // With a rate row focused, the handler stops here and the four rate buttons stay
-                // disabled. On the rate page they are enabled here only when no rate row is
+                // With a rate row focused, the rate page sets the four rate buttons for that row, as
+                // its focus change does. On the rate page they are all enabled when no rate row is
                 // focused.
                 if (this.gvListLl.FocusedRowHandle >= 0)
                 {
+                    if (this.CABC.SelectedTabPage == HTLLPAGE) gvListLl_FocusedRowChanged(null, null);
                     return;
                 }
 

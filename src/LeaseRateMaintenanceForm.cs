@@ -352,8 +352,8 @@ namespace Zalsatix.Controls.ProjectManagement
                 //检查当前利率变更表数据是否改变,如果改变提示保存
                 if (Zalsatix.ZJGL.Client.PublicCom.DataHandle.IfDataTableHasChanges(uiDataSet.Tables["LVLIST"], rateTableBackup) == "HasChanges")
                 {
-                    DialogResult dr = MessageBoxEx.ShowQuery("融资租赁合同利率数据改变 \r\n 是否保存！");
-                    if (dr == DialogResult.Yes)
+                    DialogResult drT = MessageBoxEx.ShowQuery("融资租赁合同利率数据改变 \r\n 是否保存！");
+                    if (drT == DialogResult.Yes)
                     {
                         if (checkLl())
                         { return; }

@@ -27,6 +27,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("合同查询", () => new RZZL_HTCX_Frm()),
             Entry("还款计划及还款情况查询", () => new RepaymentPlanQueryForm { GNFLAG = "CX" }),
             Entry("还款计划维护", () => new RepaymentPlanForm()),
+            Entry("合同利率维护", () => new LeaseRateMaintenanceForm()),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)

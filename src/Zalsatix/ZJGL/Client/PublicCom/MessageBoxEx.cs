@@ -64,6 +64,7 @@ namespace Zalsatix.ZJGL.Client.PublicCom
                         icon = SystemIcons.Error;
                         break;
                     case MessageStyle.Warning:
+                    case MessageStyle.Warn:
                     case MessageStyle.Delay:
                         box.Text = "警告";
                         icon = SystemIcons.Warning;

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="RZZLServer.ZJGL_RZZL_LVBGWebSer, RZZLServer" %>
