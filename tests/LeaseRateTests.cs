@@ -89,11 +89,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         /// <summary>Clicks a cell of the rate grid with the real mouse and types into it with the real keyboard, then Enter.</summary>
         private void TypeInCell(int row, string field, string text)
         {
-            DataGridView grid = Grid("gridLvList");
-            Rectangle cell = Ui.Run(() => grid.GetCellDisplayRectangle(
-                grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false));
-            Ui.RealClick(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
-            Ui.RealKeys(text.Select(c => c == '.' ? "period" : c == '-' ? "minus" : c == ' ' ? "space" : c.ToString()).Concat(new[] { "Return" }).ToArray());
+            Ui.TypeInCell(Grid("gridLvList"), row, field, text);
         }
 
         private string Press(string caption)

@@ -220,6 +220,15 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Xdotool("key " + string.Join(" ", keys));
         }
 
+        /// <summary>Clicks a cell of a grid (row, the column of field) with the real mouse, types the text on the real keyboard, then Enter.</summary>
+        public static void TypeInCell(DataGridView grid, int row, string field, string text)
+        {
+            System.Drawing.Rectangle cell = Run(() => grid.GetCellDisplayRectangle(
+                grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index, row, false));
+            RealClick(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            RealKeys(text.Select(c => c == '.' ? "period" : c == '-' ? "minus" : c == ' ' ? "space" : c.ToString()).Concat(new[] { "Return" }).ToArray());
+        }
+
         private static void Xdotool(string args)
         {
             using (System.Diagnostics.Process xdotool = System.Diagnostics.Process.Start("xdotool", args))
