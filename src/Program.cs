@@ -31,6 +31,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Entry("合同还款记录", () => new RZZL_HTCS()),
             Entry("还款录入", () => new PlannedRepaymentEntryForm { GNFLAG = "LR" }),
             Entry("还款复核", () => new PlannedRepaymentEntryForm { GNFLAG = "FH" }),
+            Entry("合同利率维护", () => new LeaseRateMaintenanceForm()),
         };
 
         private static KeyValuePair<string, Func<Form>> Entry(string caption, Func<Form> create)
