@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -133,12 +132,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.Run(() => preview.Close());
             Ui.WaitClosed(preview);
 
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            int before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Length : 0;
-            Ui.Click(form, "打印");
-            for (int i = 0; i < 100 && (!Directory.Exists(folder) || Directory.GetFiles(folder, "*.pdf").Length == before); i++)
-                Thread.Sleep(200);
-            Assert.Equal(before + 1, Directory.GetFiles(folder, "*.pdf").Length);
+            Assert.Equal(1, Ui.PdfsPrintedBy(() => Ui.Click(form, "打印")));
         }
 
         [Fact]

@@ -42,6 +42,17 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             return htnm;
         }
 
+        /// <summary>Registers a contract of 120,000 (6 %, from 2025-01-15) with its plan and reviews it (合同复核); returns its HTNM.</summary>
+        internal static string Reviewed(string htbh)
+        {
+            string htnm = Register(htbh, true);
+            ContractEntryForm review = Ui.OpenAndSearch<ContractEntryForm>("合同复核", htbh);
+            Ui.Click(review, "复核");
+            Assert.Equal("复核成功！", Ui.Answer("OK"));
+            Ui.Run(() => review.Dispose());
+            return htnm;
+        }
+
         private static void SetInDatabase(string sql, params string[] args)
         {
             string err = "";

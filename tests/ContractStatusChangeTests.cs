@@ -23,17 +23,6 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 Ui.Run(() => form.Dispose());
         }
 
-        /// <summary>Registers a contract of 120,000 (6 %, from 2025-01-15) with its plan and reviews it (合同复核); returns its HTNM.</summary>
-        private static string Reviewed(string htbh)
-        {
-            string htnm = ContractReviewTests.Register(htbh, true);
-            ContractEntryForm review = Ui.OpenAndSearch<ContractEntryForm>("合同复核", htbh);
-            Ui.Click(review, "复核");
-            Assert.Equal("复核成功！", Ui.Answer("OK"));
-            Ui.Run(() => review.Dispose());
-            return htnm;
-        }
-
         /// <summary>Opens the form from the main window and answers its criteria dialog with the contract number.</summary>
         private void Open(string htbh)
         {
@@ -137,8 +126,8 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void OpeningListsTheReviewedContractsAndShowsEachOnesCardPayoutsAndHistory()
         {
-            string a = Reviewed("T-ZT1-A");
-            Reviewed("T-ZT1-B");
+            string a = ContractReviewTests.Reviewed("T-ZT1-A");
+            ContractReviewTests.Reviewed("T-ZT1-B");
             ContractReviewTests.Register("T-ZT1-C", false);
             Change(a, "1", "20250301", "1", "2", "7", "复核员");
             Open("T-ZT1-");
@@ -160,7 +149,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void AddPrefillsAChangeThatSaveStores()
         {
-            string htnm = Reviewed("T-ZT2");
+            string htnm = ContractReviewTests.Reviewed("T-ZT2");
             Open("T-ZT2");
             Ui.Click(form, "增加");
             Ui.Idle();
@@ -188,7 +177,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void DeleteRemovesTheUnreviewedChangeOnceConfirmed()
         {
-            string htnm = Reviewed("T-ZT3");
+            string htnm = ContractReviewTests.Reviewed("T-ZT3");
             Change(htnm, "1", "20250301", "1", "2", "7", "");
             Open("T-ZT3");
             ShowPage("ContractChangePage");
@@ -207,7 +196,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void ReviewGivesTheContractTheNewStatusAndCancelTakesItBack()
         {
-            string htnm = Reviewed("T-ZT4");
+            string htnm = ContractReviewTests.Reviewed("T-ZT4");
             Change(htnm, "1", "20250301", "1", "2", "7.5", "");
             Open("T-ZT4");
             ShowPage("ContractChangePage");
@@ -228,7 +217,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void UnsavedEditsAskOnLeavingTheRowTheTabOrTheForm()
         {
-            string htnm = Reviewed("T-ZT5");
+            string htnm = ContractReviewTests.Reviewed("T-ZT5");
             Change(htnm, "1", "20250301", "1", "2", "7", "操作员");
             Change(htnm, "2", "20250302", "2", "3", "8", "");
             Open("T-ZT5");
@@ -284,7 +273,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void ChangesAreSavedReviewedAndCancelledInTheirOrder()
         {
-            string htnm = Reviewed("T-ZT6");
+            string htnm = ContractReviewTests.Reviewed("T-ZT6");
             Change(htnm, "1", "20250301", "1", "2", "7", "操作员");
             SetInDatabase("update ZJRZZLHT set ZJRZZLHT_HTZT = '2' where ZJRZZLHT_HTNM = @p0", htnm);
             Open("T-ZT6");

@@ -30,22 +30,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         /// <summary>Registers contracts of 120000 over 3 months with their plans and reviews them; returns their HTNM.</summary>
         private static string[] Reviewed(params string[] htbhs)
         {
-            return htbhs.Select(htbh =>
-            {
-                string htnm = ContractReviewTests.Register(htbh, true);
-                DataTable param = new DataTable("PARAM");
-                param.Columns.Add("KEY");
-                param.Columns.Add("VALUE");
-                param.Rows.Add("FLAG", "YDHTFH_FH");
-                param.Rows.Add("HTNM", htnm);
-                param.Rows.Add("USERMC", "操作员");
-                DataSet paramDs = new DataSet(), ds = null;
-                paramDs.Tables.Add(param);
-                ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer server = new ZJGL_RZZL_HTWebSer.ZJGL_RZZL_HTWebSer();
-                string err;
-                Assert.True(server.SaveYDHTInf(paramDs, ref ds, out err), err);
-                return htnm;
-            }).ToArray();
+            return htbhs.Select(ContractReviewTests.Reviewed).ToArray();
         }
 
         /// <summary>Opens 合同利率维护 from the main window and lists the reviewed contracts whose number contains htbh.</summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -214,12 +212,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         {
             SavedContract("T-PLAN-PRINT", "100000", "3");
             Generate();
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            int before = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Length : 0;
-            Press("btnPreview");
-            for (int i = 0; i < 100 && (!Directory.Exists(folder) || Directory.GetFiles(folder, "*.pdf").Length == before); i++)
-                Thread.Sleep(200);
-            Assert.Equal(before + 1, Directory.GetFiles(folder, "*.pdf").Length);
+            Assert.Equal(1, Ui.PdfsPrintedBy(() => Press("btnPreview")));
         }
     }
 }

@@ -24,23 +24,6 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
                 Ui.Run(() => form.Dispose());
         }
 
-        /// <summary>Registers a contract with a generated three-period plan and reviews it; returns its HTNM.</summary>
-        private static string RegisterReviewed(string htbh)
-        {
-            ContractEntryForm entry = Ui.Open<ContractEntryForm>("合同登记");
-            ContractEntryTests.FillCard(entry, htbh, "120000", "3");
-            Assert.Equal("保存成功！", ContractEntryTests.Save(entry));
-            Ui.Run(() => Ui.Get<XtraTabControl>(entry, "CABC").SelectedTabPage = Ui.Get<XtraTabPage>(entry, "FHKPage"));
-            Ui.Run(() => Ui.Get<SimpleButton>(entry, "btnSCJH").PerformClick());
-            string htnm = Ui.Run(() => Ui.Get<DataSet>(entry, "contractDataSet").Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString());
-            Ui.Run(() => entry.Dispose());
-            ContractEntryForm review = Ui.OpenAndSearch<ContractEntryForm>("合同复核", htbh);
-            Ui.Click(review, "复核");
-            Assert.Equal("复核成功！", Ui.Answer("OK"));
-            Ui.Run(() => review.Dispose());
-            return htnm;
-        }
-
         private static string Plan(string htnm, int xh)
         {
             return Ui.Db("ZJRZZLJH_IFHK || '|' || coalesce(ZJRZZLJH_NOTE, '')", "ZJRZZLJH", "ZJRZZLJH_HTNM = '" + htnm + "' and ZJRZZLJH_XH = " + xh);
@@ -111,8 +94,8 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void OpeningNeedsTheCreditSettingThenListsTheReviewedContractsWithTheFocusedCard()
         {
-            RegisterReviewed("T-RR1-A");
-            RegisterReviewed("T-RR1-B");
+            ContractReviewTests.Reviewed("T-RR1-A");
+            ContractReviewTests.Reviewed("T-RR1-B");
             ContractQueryTests.Register("T-RR1-C", "50000");
             string err = "";
             Assert.True(FunctionClient.Execute("delete from ZJXTPZ where F_JGNM = @p0 and F_KEY = 'WBXDQYRQ'", ref err, "JG0001"), err);
@@ -146,7 +129,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void RepaymentRecordTabShowsThePayoutAndThePlanOfTheFocusedContract()
         {
-            RegisterReviewed("T-RR2");
+            ContractReviewTests.Reviewed("T-RR2");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
             Focus("T-RR2");
             Tab("RepaymentRecordPage");
@@ -163,7 +146,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void EditUnlocksThePaidFlagAndTheNoteAndSaveStoresTheChangedRows()
         {
-            string htnm = RegisterReviewed("T-RR3");
+            string htnm = ContractReviewTests.Reviewed("T-RR3");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
             Focus("T-RR3");
             Tab("RepaymentRecordPage");
@@ -186,7 +169,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void LeavingTheTabOrClosingWithUnsavedChangesAsksFirst()
         {
-            string htnm = RegisterReviewed("T-RR4");
+            string htnm = ContractReviewTests.Reviewed("T-RR4");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
             Focus("T-RR4");
             Tab("RepaymentRecordPage");
@@ -216,7 +199,7 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
         [Fact]
         public void LesseeAndLessorPickersFillTheCard()
         {
-            RegisterReviewed("T-RR5");
+            ContractReviewTests.Reviewed("T-RR5");
             form = Ui.Open<RZZL_HTCS>("合同还款记录");
             Focus("T-RR5");
             Tab("HTPage");

@@ -278,6 +278,18 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>Runs the print, waits for the PDF printer (~/PDF) to write a file, and returns how many new PDFs there are.</summary>
+        public static int PdfsPrintedBy(Action print)
+        {
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Func<int> count = () => System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.pdf").Length : 0;
+            int before = count();
+            print();
+            for (int i = 0; i < 100 && count() == before; i++)
+                Thread.Sleep(200);
+            return count() - before;
+        }
+
         /// <summary>A value of the database, read through the program's own data access.</summary>
         public static string Db(string field, string from, string where)
         {
