@@ -6,6 +6,12 @@ using NpgsqlTypes;
 
 namespace RZZLServer
 {
+    /// <summary>A refusal the user reads: the message goes back as the call's error string.</summary>
+    internal class Refusal : Exception
+    {
+        public Refusal(string message) : base(message) { }
+    }
+
     internal static class Db
     {
         public static NpgsqlConnection Open()
@@ -30,6 +36,33 @@ namespace RZZLServer
         {
             using (NpgsqlCommand command = Command(connection, sql, args))
                 return command.ExecuteNonQuery();
+        }
+
+        /// <summary>Runs the work in one transaction: true with errMsg "", or false with the message and nothing changed.</summary>
+        public static bool Run(out string errMsg, Action<NpgsqlConnection> work)
+        {
+            errMsg = "";
+            try
+            {
+                using (NpgsqlConnection c = Open())
+                using (NpgsqlTransaction tx = c.BeginTransaction())
+                {
+                    work(c);
+                    tx.Commit();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errMsg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>A column value as trimmed text; "" for null.</summary>
+        public static string Text(object v)
+        {
+            return v == null || v == DBNull.Value ? "" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture).Trim();
         }
 
         private static NpgsqlCommand Command(NpgsqlConnection connection, string sql, object[] args)

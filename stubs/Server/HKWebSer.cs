@@ -7,6 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Web.Services;
 using Npgsql;
+using static RZZLServer.Db;
 
 namespace RZZLServer
 {
@@ -16,12 +17,6 @@ namespace RZZLServer
         /// <summary>The repayment columns the client sends that are stored (NM and FHR are the server's).</summary>
         private static readonly string[] Fields = { "XH", "YWRQ", "JXRQ", "DQRQ", "QX", "LVLX", "DKLV", "HBJE", "HXJE", "JE", "HTNM", "JHNM",
             "JBR", "JHHKRQ", "ZT", "IFFL", "YQLV", "FKYE" };
-
-        /// <summary>A refusal the user reads: the message goes back as errMsg.</summary>
-        private class Refusal : Exception
-        {
-            public Refusal(string message) : base(message) { }
-        }
 
         /// <summary>Stores the sent repayments: an empty NM is inserted with a new NM, another is updated (unless reviewed).</summary>
         [WebMethod]
@@ -98,27 +93,6 @@ namespace RZZLServer
             });
         }
 
-        /// <summary>Runs the work in one transaction: true with errMsg "", or false with the message and nothing changed.</summary>
-        private static bool Run(out string errMsg, Action<NpgsqlConnection> work)
-        {
-            errMsg = "";
-            try
-            {
-                using (NpgsqlConnection c = Db.Open())
-                using (NpgsqlTransaction tx = c.BeginTransaction())
-                {
-                    work(c);
-                    tx.Commit();
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                errMsg = ex.Message;
-                return false;
-            }
-        }
-
         /// <summary>The repayment row of nm, locked for the transaction; refused when there is none.</summary>
         private static DataRow Repayment(NpgsqlConnection c, string nm)
         {
@@ -135,11 +109,6 @@ namespace RZZLServer
             if (Text(r["ZJRZZLFHK_FHR"]) != "")
                 throw new Refusal("该还款已经复核！");
             return r;
-        }
-
-        private static string Text(object v)
-        {
-            return v == null || v == DBNull.Value ? "" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture).Trim();
         }
     }
 }

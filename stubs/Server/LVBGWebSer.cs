@@ -9,6 +9,7 @@ using System.Data;
 using System.Globalization;
 using System.Web.Services;
 using Npgsql;
+using static RZZLServer.Db;
 
 namespace RZZLServer
 {
@@ -19,122 +20,71 @@ namespace RZZLServer
             + "ZJRZZLLL_LLZL, ZJRZZLLL_LLLX, ZJRZZLLL_LL, ZJRZZLLL_ZDR, coalesce(ZJRZZLLL_FHR, '') AS ZJRZZLLL_FHR, zj_dash(ZJRZZLLL_BGRQ) AS ZJRZZLLL_BGRQ, "
             + "coalesce(ZJRZZLLL_BGFS, '') AS ZJRZZLLL_BGFS, ZJRZZLLL_BGYY FROM ZJRZZLLL WHERE ZJRZZLLL_HTNM = @p0 ORDER BY ZJRZZLLL_XH";
 
-        private class Refusal : Exception
-        {
-            public Refusal(string message) : base(message) { }
-        }
-
         /// <summary>The rate changes of the contract HTNM (Param.Tables[0], KEY/VALUE).</summary>
         [WebMethod]
         public bool getLvbgList(DataSet Param, out DataSet ds, out string msg)
         {
-            ds = new DataSet();
-            msg = "";
-            try
+            DataSet reply = ds = new DataSet();
+            return Run(out msg, c =>
             {
                 string htnm = Get(Params(Param), "HTNM");
                 if (htnm == "")
                     throw new Refusal("参数错误: 缺少HTNM");
-                using (NpgsqlConnection c = Db.Open())
-                    ds.Tables.Add(List(c, htnm));
-                return true;
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-                return false;
-            }
+                reply.Tables.Add(List(c, htnm));
+            });
         }
 
         /// <summary>Inserts the sent rate change (NM "") or updates one not yet approved; replies with the contract's list.</summary>
         [WebMethod]
         public bool saveLvbgList(DataSet inds, out DataSet ds, out string msg)
         {
-            ds = new DataSet();
-            msg = "";
-            try
+            DataSet reply = ds = new DataSet();
+            return Run(out msg, c =>
             {
                 if (inds == null || inds.Tables.Count == 0 || inds.Tables[0].Rows.Count == 0)
                     throw new Refusal("参数错误: 没有利率变更数据");
                 DataRow r = inds.Tables[0].Rows[0];
                 string nm = Text(r["ZJRZZLLL_NM"]), htnm = Text(r["ZJRZZLLL_HTNM"]);
-                using (NpgsqlConnection c = Db.Open())
+                object sxrq = Date8(r["ZJRZZLLL_SXRQ"]), ll = Number(r["ZJRZZLLL_LL"]);
+                if (nm == "")
+                    Db.Execute(c, "INSERT INTO ZJRZZLLL (ZJRZZLLL_HTNM, ZJRZZLLL_FKNM, ZJRZZLLL_XH, ZJRZZLLL_SXRQ, ZJRZZLLL_LLZL, ZJRZZLLL_LLLX, ZJRZZLLL_LL, "
+                        + "ZJRZZLLL_ZDR, ZJRZZLLL_FHR, ZJRZZLLL_BGRQ, ZJRZZLLL_BGFS, ZJRZZLLL_BGYY) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, '', @p8, @p9, @p10)",
+                        htnm, Text(r["ZJRZZLLL_FKNM"]), Convert.ToInt32(r["ZJRZZLLL_XH"]), sxrq, Text(r["ZJRZZLLL_LLZL"]), Text(r["ZJRZZLLL_LLLX"]), ll,
+                        Text(r["ZJRZZLLL_ZDR"]), Date8(r["ZJRZZLLL_BGRQ"]), Text(r["ZJRZZLLL_BGFS"]), Text(r["ZJRZZLLL_BGYY"]));
+                else
                 {
-                    using (NpgsqlTransaction tx = c.BeginTransaction())
-                    {
-                        object sxrq = Date8(r["ZJRZZLLL_SXRQ"]), ll = Number(r["ZJRZZLLL_LL"]);
-                        if (nm == "")
-                            Db.Execute(c, "INSERT INTO ZJRZZLLL (ZJRZZLLL_HTNM, ZJRZZLLL_FKNM, ZJRZZLLL_XH, ZJRZZLLL_SXRQ, ZJRZZLLL_LLZL, ZJRZZLLL_LLLX, ZJRZZLLL_LL, "
-                                + "ZJRZZLLL_ZDR, ZJRZZLLL_FHR, ZJRZZLLL_BGRQ, ZJRZZLLL_BGFS, ZJRZZLLL_BGYY) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, '', @p8, @p9, @p10)",
-                                htnm, Text(r["ZJRZZLLL_FKNM"]), Convert.ToInt32(r["ZJRZZLLL_XH"]), sxrq, Text(r["ZJRZZLLL_LLZL"]), Text(r["ZJRZZLLL_LLLX"]), ll,
-                                Text(r["ZJRZZLLL_ZDR"]), Date8(r["ZJRZZLLL_BGRQ"]), Text(r["ZJRZZLLL_BGFS"]), Text(r["ZJRZZLLL_BGYY"]));
-                        else
-                        {
-                            Stored(c, nm, "已经复核不能修改！", true);
-                            Db.Execute(c, "UPDATE ZJRZZLLL SET ZJRZZLLL_SXRQ = @p1, ZJRZZLLL_LLZL = @p2, ZJRZZLLL_LL = @p3, ZJRZZLLL_BGYY = @p4 WHERE ZJRZZLLL_NM = @p0",
-                                nm, sxrq, Text(r["ZJRZZLLL_LLZL"]), ll, Text(r["ZJRZZLLL_BGYY"]));
-                        }
-                        tx.Commit();
-                    }
-                    ds.Tables.Add(List(c, htnm));
+                    Stored(c, nm, "已经复核不能修改！", true);
+                    Db.Execute(c, "UPDATE ZJRZZLLL SET ZJRZZLLL_SXRQ = @p1, ZJRZZLLL_LLZL = @p2, ZJRZZLLL_LL = @p3, ZJRZZLLL_BGYY = @p4 WHERE ZJRZZLLL_NM = @p0",
+                        nm, sxrq, Text(r["ZJRZZLLL_LLZL"]), ll, Text(r["ZJRZZLLL_BGYY"]));
                 }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-                return false;
-            }
+                reply.Tables.Add(List(c, htnm));
+            });
         }
 
         /// <summary>Approves the rate change nm as fhr, or withdraws its approval when fhr is "".</summary>
         [WebMethod]
         public bool fhLvbg(string nm, string fhr, out string msg)
         {
-            msg = "";
-            try
+            fhr = (fhr ?? "").Trim();
+            return Run(out msg, c =>
             {
-                fhr = (fhr ?? "").Trim();
-                using (NpgsqlConnection c = Db.Open())
-                using (NpgsqlTransaction tx = c.BeginTransaction())
-                {
-                    if (fhr != "")
-                        Stored(c, nm, "该记录已经复核！", true);
-                    else
-                        Stored(c, nm, "该记录尚未复核！", false);
-                    Db.Execute(c, "UPDATE ZJRZZLLL SET ZJRZZLLL_FHR = @p1 WHERE ZJRZZLLL_NM = @p0", nm, fhr);
-                    tx.Commit();
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-                return false;
-            }
+                if (fhr != "")
+                    Stored(c, nm, "该记录已经复核！", true);
+                else
+                    Stored(c, nm, "该记录尚未复核！", false);
+                Db.Execute(c, "UPDATE ZJRZZLLL SET ZJRZZLLL_FHR = @p1 WHERE ZJRZZLLL_NM = @p0", nm, fhr);
+            });
         }
 
         /// <summary>Deletes the rate change nm, unless it is approved.</summary>
         [WebMethod]
         public bool delLvbgList(string nm, out string msg)
         {
-            msg = "";
-            try
+            return Run(out msg, c =>
             {
-                using (NpgsqlConnection c = Db.Open())
-                using (NpgsqlTransaction tx = c.BeginTransaction())
-                {
-                    Stored(c, nm, "已经复核不能删除！", true);
-                    Db.Execute(c, "DELETE FROM ZJRZZLLL WHERE ZJRZZLLL_NM = @p0", nm);
-                    tx.Commit();
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                msg = ex.Message;
-                return false;
-            }
+                Stored(c, nm, "已经复核不能删除！", true);
+                Db.Execute(c, "DELETE FROM ZJRZZLLL WHERE ZJRZZLLL_NM = @p0", nm);
+            });
         }
 
         /// <summary>
@@ -238,11 +188,6 @@ namespace RZZLServer
         {
             string v;
             return p.TryGetValue(key, out v) ? v : "";
-        }
-
-        private static string Text(object v)
-        {
-            return v == null || v == DBNull.Value ? "" : Convert.ToString(v, CultureInfo.InvariantCulture).Trim();
         }
 
         private static object Number(object v)

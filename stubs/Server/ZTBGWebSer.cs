@@ -9,6 +9,7 @@ using System.Data;
 using System.Linq;
 using System.Web.Services;
 using Npgsql;
+using static RZZLServer.Db;
 
 namespace RZZLServer
 {
