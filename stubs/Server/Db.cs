@@ -1,5 +1,6 @@
 // Stand-in back end: database access of the services (PostgreSQL through Npgsql).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Npgsql;
 using NpgsqlTypes;
@@ -57,6 +58,23 @@ namespace RZZLServer
                 errMsg = ex.Message;
                 return false;
             }
+        }
+
+        /// <summary>Tables[0] of param (PARAM or cstb) as KEY → VALUE, both trimmed.</summary>
+        public static Dictionary<string, string> Params(DataSet param)
+        {
+            Dictionary<string, string> p = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (param != null && param.Tables.Count > 0 && param.Tables[0].Columns.Contains("KEY") && param.Tables[0].Columns.Contains("VALUE"))
+                foreach (DataRow r in param.Tables[0].Rows)
+                    p[Text(r["KEY"])] = Text(r["VALUE"]);
+            return p;
+        }
+
+        /// <summary>The value of key; "" when it is missing.</summary>
+        public static string Get(Dictionary<string, string> p, string key)
+        {
+            string v;
+            return p.TryGetValue(key, out v) ? v : "";
         }
 
         /// <summary>A column value as trimmed text; "" for null.</summary>

@@ -174,22 +174,6 @@ namespace RZZLServer
             return t;
         }
 
-        /// <summary>Tables[0] of Param as KEY → VALUE.</summary>
-        private static Dictionary<string, string> Params(DataSet param)
-        {
-            Dictionary<string, string> p = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            if (param != null && param.Tables.Count > 0 && param.Tables[0].Columns.Contains("KEY") && param.Tables[0].Columns.Contains("VALUE"))
-                foreach (DataRow r in param.Tables[0].Rows)
-                    p[Text(r["KEY"])] = Text(r["VALUE"]);
-            return p;
-        }
-
-        private static string Get(Dictionary<string, string> p, string key)
-        {
-            string v;
-            return p.TryGetValue(key, out v) ? v : "";
-        }
-
         private static object Number(object v)
         {
             decimal d;
