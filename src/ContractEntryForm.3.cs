@@ -113,10 +113,9 @@ namespace Zalsatix.Controls.ProjectManagement
                             errMsg = "手续费不能小于零！";
                             return false;
                         }
-                        // The limit here is the contract amount stored in the dataset row, not the
-                        // text in cae_je. cae_je_EditValueChanged updates that row only while the
-                        // rate field holds a positive value.
-                        if (Convert.ToDouble(txt_sxf.Text) > Convert.ToDouble(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTJE"].ToString()))
+                        // The limit here is the amount currently entered in cae_je. An empty amount
+                        // is reported by the required-field check further below.
+                        if (!string.IsNullOrEmpty(cae_je.Text.Trim()) && Convert.ToDouble(txt_sxf.Text) > Convert.ToDouble(cae_je.Text.Trim()))
                         {
                             txt_sxf.Focus();
                             errMsg = "手续费不能大于合同金额！";
