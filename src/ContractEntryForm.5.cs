@@ -379,15 +379,15 @@ namespace Zalsatix.Controls.ProjectManagement
         /// <param name="e"></param>
         private void btnDoc_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (this.contractDataSet != null)
+            if (this.contractDataSet != null && this.contractDataSet.Tables[0].Rows.Count > 0)
             {
                 DOCHelp doc = new DOCHelp();
                 doc.OState = this.OState;
                 doc.MKID = "ZJXD";
                 doc.GNID = "YHJKHTDJ";
                 doc.GNName = "银行借款合同登记";
-                // Assumes a contract row is loaded, because the null check above does not cover an
-                // empty table.
+                // A contract row is loaded here, because the check above also covers an empty
+                // table.
                 doc.CompanyID = this.contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_DWNM"].ToString();
                 // The document number is the institution code looked up by the contract's
                 // institution id, followed by the contract number. If the lookup finds nothing,
