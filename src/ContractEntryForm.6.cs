@@ -23,6 +23,14 @@ namespace Zalsatix.Controls.ProjectManagement
         }
 
         /// <summary>
+        /// Gives the yyyyMMdd date for the given month and day, kept within that month's last day.
+        /// </summary>
+        private static string RepayDate(DateTime month, int day)
+        {
+            return new DateTime(month.Year, month.Month, Math.Min(day, DateTime.DaysInMonth(month.Year, month.Month))).ToString("yyyyMMdd");
+        }
+
+        /// <summary>
         /// 还款计划生成[HKJHSC]
         /// </summary>
         private bool HKJHSC(out string ErrMsg)
@@ -128,20 +136,20 @@ namespace Zalsatix.Controls.ProjectManagement
                         // The first end date is the start month moved on by the period length,
                         // followed by the repayment day j. Start 20240110 with j = 20 gives
                         // 20240220.
-                        dr1["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(1).ToString("yyyyMM") + j.ToString();
+                        dr1["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(1), j);
                     }
                     if (valueHT[0] == "2")//按季
                     {
-                        dr1["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(3).ToString("yyyyMM") + j.ToString();
+                        dr1["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(3), j);
                     }
                     if (valueHT[0] == "3")//按年
                     {
-                        dr1["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(12).ToString("yyyyMM") + j.ToString();
+                        dr1["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(12), j);
                     }
                     // Interest days are the date difference worked out in the database on DUAL.
                     FunctionClient.GetDataSetByParams("to_date( '" + EscapeSql(dr1["ZJRZZLJH_JZRQ"].ToString()) + "','yyyyMMdd')-to_date( '" + EscapeSql(dr1["ZJRZZLJH_KSRQ"].ToString()) + "','yyyyMMdd')", "DUAL", "", ref DS_H, ref ErrMsg);
                     dr1["ZJRZZLJH_JXTS"] = DS_H.Tables[0].Rows[0][0]; //计息天数
-                    dr1["ZJRZZLJH_JHRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(1).ToString("yyyyMM") + j.ToString();
+                    dr1["ZJRZZLJH_JHRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(k), j);
 
                     //获取当前已设定利率
                     FunctionClient.GetDataSetByParams("ZJRZZLLL_SXRQ,ZJRZZLLL_LLLX,ZJRZZLLL_LL", "ZJRZZLLL", "ZJRZZLLL_HTNM='" + EscapeSql(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString()) + "' AND ZJRZZLLL_SXRQ<='" + EscapeSql(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_KSRQ"].ToString()) + "' AND ZJRZZLLL_LLLX='" + EscapeSql(valueHT[5].ToString()) + "'  ORDER BY ZJRZZLLL_SXRQ DESC", ref DS_HOther, ref ErrMsg);
@@ -152,6 +160,7 @@ namespace Zalsatix.Controls.ProjectManagement
                         if (DS_HOther.Tables[0].Rows[0]["ZJRZZLLL_LLLX"].ToString().Equals("Y") && !string.IsNullOrEmpty(DS_HOther.Tables[0].Rows[0]["ZJRZZLLL_LL"].ToString()))
                             qtll = (Convert.ToDouble(DS_HOther.Tables[0].Rows[0]["ZJRZZLLL_LL"].ToString()) / 100);//年利率
                         dqll = qtll;
+                        DS_HOther.Clear();
                     }
 
 
@@ -181,11 +190,11 @@ namespace Zalsatix.Controls.ProjectManagement
                     dr1["ZJRZZLJH_JHRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n - 1]["ZJRZZLJH_JHRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).AddMonths(k).ToString("yyyyMMdd");
                 }
                 // Every row but the last takes its principal as instalment minus interest. With a
-                // single period (i == 1), neither this branch nor the last-row branch runs.
+                // single period (i == 1), only the last-row branch runs.
                 if (n < i - 1)
                 {
-                    // A new lookup for this period runs only when the held rate result is empty. A
-                    // rate row found earlier is kept for the later periods.
+                    // A new lookup for this period runs only when the held rate result is empty. The
+                    // result is cleared once it has been used, so each period looks up afresh.
                     if (DS_HOther.Tables[0].Rows.Count == 0)
                     {
                         //获取当前已设定利率
@@ -250,14 +259,16 @@ namespace Zalsatix.Controls.ProjectManagement
                     // The running principal repaid; je - bjze is the principal still outstanding
                     // for the next row's interest.
                     bjze = bjze + Convert.ToDouble(dr1["ZJRZZLJH_BJJE"].ToString());
+                    DS_HOther.Clear();
 
 
                 }
                 // The last row takes whatever principal remains, so the principal column sums to
                 // je. Its instalment is then that remainder plus the interest.
-                if (n == i - 1 && n > 0)//最后一行
+                if (n == i - 1)//最后一行
                 {
-                    dr1["ZJRZZLJH_KSRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n - 1]["ZJRZZLJH_JZRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).ToString("yyyyMMdd");
+                    if (n > 0)
+                        dr1["ZJRZZLJH_KSRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[n - 1]["ZJRZZLJH_JZRQ"].ToString(), "yyyyMMdd", System.Globalization.DateTimeFormatInfo.CurrentInfo).ToString("yyyyMMdd");
                     // The last period ends on the contract maturity date rather than a computed
                     // one.
                     dr1["ZJRZZLJH_JZRQ"] = FunctionClient.GetOneValue("ZJRZZLHT_DQRQ", "ZJRZZLHT", "ZJRZZLHT_HTNM='" + EscapeSql(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString()) + "'", "");//到期日
