@@ -101,31 +101,30 @@ namespace Zalsatix.Controls.ProjectManagement
                 row_i["ZJRZZLJH_HTNM"] = contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString();
                 row_i["ZJRZZLHT_HTBH"] = contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTBH"].ToString();
 
-                // With a single period, x_i is 0 and ch_CS - 1 is 0, so neither the middle-period
-                // block nor the last-period block runs. That row gets dates and principal but no
-                // interest, sequence number or total.
+                // With a single period, x_i is 0 and ch_CS - 1 is 0, so only the last-period
+                // block runs for that row, and it keeps the contract start date.
                 if (x_i == 0)
                 {
                     row_i["ZJRZZLJH_KSRQ"] = Zalsatix.ZJGL.Client.PublicCom.FunctionClient.GetOneValue("ZJRZZLHT_KSRQ", "ZJRZZLHT", "ZJRZZLHT_HTNM='" + SqlText(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString()) + "'", "");
                     if (hkfs[0] == "1")//按月还款
                     {
                         // The first period ends on payment day tiqi of the month one interval
-                        // after the contract start, with the day written as two digits.
-                        row_i["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(1).ToString("yyyyMM") + tiqi.ToString("00");
+                        // after the contract start, kept within that month's last day.
+                        row_i["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(1), tiqi);
                     }
                     if (hkfs[0] == "2")//按季还款
                     {
-                        row_i["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(3).ToString("yyyyMM") + tiqi.ToString("00");
+                        row_i["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(3), tiqi);
                     }
                     if (hkfs[0] == "3")//按年还款
                     {
-                        row_i["ZJRZZLJH_JZRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(12).ToString("yyyyMM") + tiqi.ToString("00");
+                        row_i["ZJRZZLJH_JZRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(12), tiqi);
                     }
                     // The day count is computed in the database as the difference of two to_date
                     // values from DUAL.
                     Zalsatix.ZJGL.Client.PublicCom.FunctionClient.GetDataSetByParams("to_date( '" + SqlText(row_i["ZJRZZLJH_JZRQ"].ToString()) + "','yyyyMMdd')-to_date( '" + SqlText(row_i["ZJRZZLJH_KSRQ"].ToString()) + "','yyyyMMdd')", "DUAL", "", ref dsTMP, ref ErrMsg);
                     row_i["ZJRZZLJH_JXTS"] = dsTMP.Tables[0].Rows[0][0];
-                    row_i["ZJRZZLJH_JHRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(1).ToString("yyyyMM") + tiqi.ToString("00");
+                    row_i["ZJRZZLJH_JHRQ"] = RepayDate(DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i]["ZJRZZLJH_KSRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).AddMonths(ch_JG), tiqi);
 
                     // Takes the latest rate change of the contract's rate type that is effective
                     // on or before the contract start. When one exists, it replaces the contract
@@ -142,6 +141,7 @@ namespace Zalsatix.Controls.ProjectManagement
                             jxll_syq = Convert.ToDouble(dsZJLL.Tables[0].Rows[0]["ZJRZZLLL_LL"].ToString()) / 100.0;
                         }
                         jxll = jxll_syq;
+                        dsZJLL.Clear();
                     }
                 }
                 else
@@ -160,8 +160,7 @@ namespace Zalsatix.Controls.ProjectManagement
                 if (x_i < ch_CS - 1)
                 {
                     // The rate-change table is queried only while the current result is empty.
-                    // Once a change has been found, that same row stays in dsZJLL for later
-                    // periods.
+                    // The result is cleared once it has been used, so each period queries afresh.
                     if (dsZJLL.Tables[0].Rows.Count == 0)
                     {
                         dsZJLL.Clear();
@@ -253,13 +252,15 @@ namespace Zalsatix.Controls.ProjectManagement
                     // interest is charged on the balance outstanding at the start of the period.
                     jehk_bjce = jehk_bjce + Convert.ToDouble(row_i["ZJRZZLJH_BJJE"].ToString());
                     row_i["ZJRZZLJH_JE"] = Convert.ToDouble(row_i["ZJRZZLJH_LXJE"].ToString()) + Convert.ToDouble(row_i["ZJRZZLJH_BJJE"].ToString());
+                    dsZJLL.Clear();
                 }
                 // The last period ends on the contract maturity date rather than start + ch_JG
                 // months. Any months left over by the integer division of the term therefore fall
                 // into this period.
-                if (x_i == ch_CS - 1 && x_i > 0)//最后一次更改
+                if (x_i == ch_CS - 1)//最后一次更改
                 {
-                    row_i["ZJRZZLJH_KSRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i - 1]["ZJRZZLJH_JZRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).ToString("yyyyMMdd");
+                    if (x_i > 0)
+                        row_i["ZJRZZLJH_KSRQ"] = DateTime.ParseExact(repaymentPlanData.Tables[0].Rows[x_i - 1]["ZJRZZLJH_JZRQ"].ToString(), "yyyyMMdd", DateTimeFormatInfo.CurrentInfo).ToString("yyyyMMdd");
                     row_i["ZJRZZLJH_JZRQ"] = Zalsatix.ZJGL.Client.PublicCom.FunctionClient.GetOneValue("ZJRZZLHT_DQRQ", "ZJRZZLHT", "ZJRZZLHT_HTNM='" + SqlText(contractDataSet.Tables[0].Rows[0]["ZJRZZLHT_HTNM"].ToString()) + "'", "");
 
                     if (dsZJLL == null || dsZJLL.Tables[0].Rows.Count == 0)
