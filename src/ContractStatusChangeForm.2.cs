@@ -624,9 +624,12 @@ namespace Zalsatix.Controls.ProjectManagement
         #region 操作区
 
 
+        private bool lastSaveSucceeded;
+
         private void btn_save_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string WarningInfo = "";
+            lastSaveSucceeded = false;
 
             try
             {
@@ -646,6 +649,7 @@ namespace Zalsatix.Controls.ProjectManagement
                 if (!DataHandle.DataSetHasChanges(UI_HTZT_DS, UI_HTZT_DS_OLD))
                 {
                     MessageBoxEx.Show("数据没有改变!不需要保存", MessageStyle.Information);
+                    lastSaveSucceeded = true;
                     return;
                 }
 
@@ -656,6 +660,7 @@ namespace Zalsatix.Controls.ProjectManagement
                 }
                 else
                 {
+                    lastSaveSucceeded = true;
                     MessageBoxEx.Show("保存成功！", MessageStyle.Information);
                 }
             }
@@ -689,9 +694,10 @@ namespace Zalsatix.Controls.ProjectManagement
                         // follows still sees the change because it compares against
                         // UI_HTZT_DS_OLD.
                         SELECTDR.AcceptChanges();
-                        // btn_save_ItemClick reports its own outcome and returns nothing, so the
-                        // review below runs after whatever it showed.
+                        // btn_save_ItemClick reports its own outcome, and the review stops when
+                        // that save did not succeed.
                         btn_save_ItemClick(null, null);
+                        if (!lastSaveSucceeded) { return; }
                     }
                     else if (RESULT == DialogResult.Cancel)
                     {
@@ -749,6 +755,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     {
                         SELECTDR.AcceptChanges();
                         btn_save_ItemClick(null, null);
+                        if (!lastSaveSucceeded) { return; }
                     }
                     else if (RESULT == DialogResult.Cancel)
                     {

@@ -294,6 +294,11 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Assert.Equal("数据已经改变是否保存?", Ui.Answer("No"));
             Assert.Equal("生效日期更早的利率记录未复核，请先复核之！", Ui.Answer("OK"));
             Assert.Equal("1 20250301 2 7.000000 , 2 20250305 2 7.000000 ", Stored(htnm));
+            TypeInCell(1, "ZJRZZLHTBD_XLV", "8");
+            Ui.Click(form, "复核");
+            Assert.Equal("数据已经改变是否保存?", Ui.Answer("Yes"));
+            Assert.Equal("有未复核单据不能保存!", Ui.Answer("OK"));
+            Assert.DoesNotContain(Ui.Run(() => Application.OpenForms.Cast<Form>().ToArray()), f => f.Name == "MessageBoxEx");
 
             Focus("GRIDV_HTZT", 0);
             Assert.Equal("复核成功", Press("复核"));
