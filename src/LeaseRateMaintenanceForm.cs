@@ -83,28 +83,38 @@ namespace Zalsatix.Controls.ProjectManagement
 
         private void gvList_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
+            DataRow focusedRow = gvList.GetDataRow(gvList.FocusedRowHandle);
+            if (focusedRow == null)
+            {
+                txtBusinessType.Text = "";
+                txtHtbh.Text = "";
+                txtLessor.Text = "";
+                txtLessee.Text = "";
+                gridLvList.DataSource = null;
+                return;
+            }
             if (uiDataSet.Tables.Contains("CARD"))
             {
                 uiDataSet.Tables["CARD"].Rows.Clear();
                 // CARD always holds one row, a copy of the focused contract, and it is rebuilt on
                 // every focus change.
-                uiDataSet.Tables["CARD"].Rows.Add(uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle].ItemArray);
+                uiDataSet.Tables["CARD"].Rows.Add(focusedRow.ItemArray);
             }
             else
             {
                 DataTable dt = uiDataSet.Tables["LIST"].Clone();
                 dt.TableName = "CARD";
-                dt.Rows.Add(uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle].ItemArray);
+                dt.Rows.Add(focusedRow.ItemArray);
                 uiDataSet.Tables.Add(dt);
             }
             setUI_DataBindings_HTCARD();
-            string lxbh = uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle]["ZJRZZLHT_LXBH"].ToString();
+            string lxbh = focusedRow["ZJRZZLHT_LXBH"].ToString();
             // Single quotes in the type code are doubled so the value stays inside the quoted
             // filter literal.
             txtBusinessType.Text = FunctionClient.GetOneValue("ZJXDLX_LXMC", "ZJXDLX", string.Format("ZJXDLX_JGNM = '{0}' AND  ZJXDLX_TYF = '0' AND ZJXDLX_LXBH LIKE 'W12%' AND ZJXDLX_LXBH = '{1}'",UserInfo.JGNM, lxbh.Replace("'", "''")),"");
-            txtHtbh.Text = uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle]["ZJRZZLHT_HTBH"].ToString();
-            txtLessor.Text = uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle]["YHMC"].ToString();
-            txtLessee.Text = uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle]["DWMC"].ToString();
+            txtHtbh.Text = focusedRow["ZJRZZLHT_HTBH"].ToString();
+            txtLessor.Text = focusedRow["YHMC"].ToString();
+            txtLessee.Text = focusedRow["DWMC"].ToString();
             System.Data.DataSet obj = new System.Data.DataSet();
 
             System.Data.DataTable cstb = new System.Data.DataTable("cstb");
@@ -113,7 +123,7 @@ namespace Zalsatix.Controls.ProjectManagement
             cstb.Columns.Add("VALUE");
      
             // The service reads its arguments as KEY/VALUE rows; only the contract's HTNM is sent.
-            string[] str = new string[] { "HTNM", uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle]["ZJRZZLHT_HTNM"].ToString() };
+            string[] str = new string[] { "HTNM", focusedRow["ZJRZZLHT_HTNM"].ToString() };
             cstb.Rows.Add(str);
             obj.Tables.Add(cstb);
 
@@ -191,6 +201,8 @@ namespace Zalsatix.Controls.ProjectManagement
                         { return; }
                         //存库
                         saveLlBg();
+                        if (Zalsatix.ZJGL.Client.PublicCom.DataHandle.IfDataTableHasChanges(uiDataSet.Tables["LVLIST"], rateTableBackup) == "HasChanges")
+                        { return; }
                     }
                 }
             }
@@ -444,9 +456,13 @@ namespace Zalsatix.Controls.ProjectManagement
                 }
                 dr["ZJRZZLLL_FHR"] = "";
                 dr.EndEdit();
-                // Snapshot retaken so the cleared approver is not treated as an unsaved edit.
-                rateTableBackup.Dispose();
-                rateTableBackup = uiDataSet.Tables["LVLIST"].Copy();
+                // The snapshot row is updated too so the cleared approver is not treated as an unsaved edit.
+                DataRow[] backupRows = rateTableBackup.Select(string.Format("ZJRZZLLL_NM = '{0}'", dr["ZJRZZLLL_NM"].ToString().Replace("'", "''")));
+                if (backupRows.Length > 0)
+                {
+                    backupRows[0]["ZJRZZLLL_FHR"] = "";
+                    backupRows[0].EndEdit();
+                }
                 gvListLl.FocusedRowHandle = i;
                 gvListLl_FocusedRowChanged(null, null);
                 MessageBoxEx.Show("取消复核成功！", MessageStyle.Warn);
@@ -484,7 +500,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     return;
                 }
                 //检录利率明细录入信息
-                System.Data.DataRow drCard = uiDataSet.Tables["LIST"].Rows[gvList.FocusedRowHandle];
+                System.Data.DataRow drCard = gvList.GetDataRow(gvList.FocusedRowHandle);
                 System.Data.DataRow dr = uiDataSet.Tables["LVLIST"].NewRow();
                 dr["ZJRZZLLL_NM"] = "";
                 dr["ZJRZZLLL_HTNM"] = drCard["ZJRZZLHT_HTNM"].ToString();
@@ -568,11 +584,14 @@ namespace Zalsatix.Controls.ProjectManagement
                     }
                 }
                 uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle].Delete();
-                // AcceptChanges removes the deleted row from the table, so the new snapshot and
-                // LVLIST both lack it.
+                // AcceptChanges removes the deleted row from the table. The stored row leaves the
+                // snapshot too, so other unsaved edits still count as changes.
                 uiDataSet.Tables["LVLIST"].AcceptChanges();
-                rateTableBackup.Dispose();
-                rateTableBackup = uiDataSet.Tables["LVLIST"].Copy();
+                DataRow[] backupRows = rateTableBackup.Select(string.Format("ZJRZZLLL_NM = '{0}'", NM.Replace("'", "''")));
+                if (NM != "" && backupRows.Length > 0)
+                {
+                    rateTableBackup.Rows.Remove(backupRows[0]);
+                }
                 gridLvList.DataSource = uiDataSet.Tables["LVLIST"];
                 MessageBoxEx.Show("删除成功！", MessageStyle.Warn);
             }

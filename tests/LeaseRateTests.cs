@@ -306,5 +306,24 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Assert.True(Closed());
             Assert.Equal("1 20250115 1 Y 6.000000 操作员 , 2 20250801 1 Y 5.500000  1", Stored(htnm));
         }
+
+        [Fact]
+        public void WithdrawingAnotherRowsApprovalLeavesANewChangeUnsaved()
+        {
+            string htnm = Reviewed("T-LV8-A")[0];
+            string err = "";
+            Assert.True(FunctionClient.Execute("insert into ZJRZZLLL (ZJRZZLLL_HTNM, ZJRZZLLL_XH, ZJRZZLLL_SXRQ, ZJRZZLLL_LLZL, ZJRZZLLL_LLLX, ZJRZZLLL_LL, ZJRZZLLL_FHR, ZJRZZLLL_BGFS) "
+                + "values (@p0, 2, '20250301', '1', 'Y', 5, '操作员', '1')", ref err, htnm), err);
+            Open("T-LV8-A");
+            Ui.Click(form, "增加");
+            TypeInCell(2, "ZJRZZLLL_LL", "5.5");
+            DataGridView grid = Grid("gridLvList");
+            Rectangle second = Ui.Run(() => grid.GetCellDisplayRectangle(0, 1, false));
+            Ui.RealClick(grid, second.X + second.Width / 2, second.Y + second.Height / 2);
+            Assert.Equal("取消复核成功！", Press("取消复核"));
+            Ui.Click(form, "退出");
+            Assert.Equal("融资租赁合同利率数据改变 \r\n 是否保存！", Ui.Answer("No"));
+            Assert.True(Closed());
+        }
     }
 }
