@@ -184,11 +184,17 @@ namespace Zalsatix.Controls.ProjectManagement
                         return;
                     }
                 }
+                string strNM = drSelect["ZJRZZLFHK_NM"].ToString();
                 dsHK.Tables[0].Rows.RemoveAt(dsHK.Tables[0].Rows.Count - 1);
                 gC_HKList.DataSource = dsHK.Tables[0];
-                // The snapshot is refreshed so the removal does not count as an unsaved change in
-                // IsChange.
-                dsHKOld = dsHK.Copy();
+                // The deleted row is also dropped from the snapshot so the removal does not count
+                // as an unsaved change in IsChange.
+                if (!string.IsNullOrEmpty(strNM))
+                {
+                    DataRow[] drOld = dsHKOld.Tables[0].Select("ZJRZZLFHK_NM='" + strNM.Replace("'", "''") + "'");
+                    if (drOld.Length > 0)
+                        dsHKOld.Tables[0].Rows.Remove(drOld[0]);
+                }
                 // The plan list is reloaded so the instalment freed by the delete can be picked
                 // again.
                 GetHKJHDataSet();

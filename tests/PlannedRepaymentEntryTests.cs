@@ -354,7 +354,14 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Assert.Empty(Repayments);
 
             Tick(0);
+            Tick(1);
             Press("button1");
+            Press("button1");
+            Assert.Equal("该条计划(序号:1)已经在还款记录中，请检查！", Ui.Answer("OK"));
+            ClickCell("gC_HKList", 1, "ZJRZZLFHK_XH");
+            Ui.Click(form, "删除");
+            Ui.Answer("Yes");
+            Assert.Equal("删除成功！", Ui.Answer("OK"));
             Ui.Click(form, "退出");
             Assert.Equal("数据已改变，确认保存吗？", Ui.Answer("No"));
             Assert.True(Ui.Run(() => form.IsDisposed));
