@@ -812,7 +812,7 @@ namespace Zalsatix.Controls.ProjectManagement
             }
         }
 
-        private void NBTJ_HTLRFrm_Load(object sender, EventArgs e)
+        private void ContractEntryForm_Load(object sender, EventArgs e)
         {
             // DoEvents processes pending window messages, so the form can paint before the data
             // loads.
@@ -856,7 +856,7 @@ namespace Zalsatix.Controls.ProjectManagement
             }
         }
 
-        private void NBTJ_HTLRFrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void ContractEntryForm_FormClosing(object sender, FormClosingEventArgs e)
         {
 
             string errMsg = "";

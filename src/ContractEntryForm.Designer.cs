@@ -1305,9 +1305,9 @@ namespace Zalsatix.Controls.ProjectManagement
             LookAndFeel.UseDefaultLookAndFeel = false;
             Name = "ContractEntryForm";
             Text = "融资租赁合同登记";
-            FormClosing += new FormClosingEventHandler(NBTJ_HTLRFrm_FormClosing);
-            Load += new EventHandler(NBTJ_HTLRFrm_Load);
-            Shown += new EventHandler(YHJK_HTLRFrm_Shown);
+            FormClosing += new FormClosingEventHandler(ContractEntryForm_FormClosing);
+            Load += new EventHandler(ContractEntryForm_Load);
+            Shown += new EventHandler(ContractEntryForm_Shown);
             Controls.SetChildIndex(barDockControlTop, 0);
             Controls.SetChildIndex(barDockControlBottom, 0);
             Controls.SetChildIndex(barDockControlRight, 0);

@@ -150,7 +150,7 @@ namespace Zalsatix.Controls.ProjectManagement
             }
         }
 
-        private void YHJK_HTLRFrm_Shown(object sender, EventArgs e)
+        private void ContractEntryForm_Shown(object sender, EventArgs e)
         {
             string strErr = "";
             try

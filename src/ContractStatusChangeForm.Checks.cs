@@ -578,7 +578,7 @@ namespace Zalsatix.Controls.ProjectManagement
         }
         #region 窗体事件
         
-        private void RZZL_ZTBGFrm_Load(object sender, EventArgs e)
+        private void ContractStatusChangeForm_Load(object sender, EventArgs e)
         {
             // The initial data load reuses that toolbar button's handler. DoEvents lets the form
             // paint before Load returns.
@@ -592,7 +592,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// <summary>
         ///  如果当前界面有未处理好的数据  关闭时提示 是否保存  
         /// </summary>
-        private void NBTJ_HTLRFrm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void ContractStatusChangeForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             string errormsg = "";
             try

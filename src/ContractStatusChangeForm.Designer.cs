@@ -2457,8 +2457,8 @@ namespace Zalsatix.Controls.ProjectManagement
 			Controls.Add(barDockControlTop);
 			Name = "ContractStatusChangeForm";
 			Text = "融资租赁状态变更";
-			Load += new global::System.EventHandler(RZZL_ZTBGFrm_Load);
-			FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(NBTJ_HTLRFrm_FormClosing);
+			Load += new global::System.EventHandler(ContractStatusChangeForm_Load);
+			FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(ContractStatusChangeForm_FormClosing);
 			Controls.SetChildIndex(barDockControlTop, 0);
 			Controls.SetChildIndex(barDockControlBottom, 0);
 			Controls.SetChildIndex(barDockControlRight, 0);

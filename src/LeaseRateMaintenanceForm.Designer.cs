@@ -1341,7 +1341,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Controls.Add(barDockControlTop);
             Name = "LeaseRateMaintenanceForm";
             Text = "合同利率维护";
-            Load += new EventHandler(YHJK_HTLLORZTFrm_Load);
+            Load += new EventHandler(LeaseRateMaintenanceForm_Load);
             Controls.SetChildIndex(barDockControlTop, 0);
             Controls.SetChildIndex(barDockControlBottom, 0);
             Controls.SetChildIndex(barDockControlRight, 0);

@@ -19,7 +19,7 @@ namespace Zalsatix.Controls.ProjectManagement
         {
             InitializeComponent();
         }
-        private void YHJK_HTLLORZTFrm_Load(object sender, EventArgs e)
+        private void LeaseRateMaintenanceForm_Load(object sender, EventArgs e)
         {
             _server = new ZJGL_RZZL_LVBGWebSer.ZJGL_RZZL_LVBGWebSer();
             _server.Url = Zalsatix.ZJGL.Client.PublicCom.ClientURLReset.ResetService(_server);

@@ -64,7 +64,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// </summary>
         /// <param name="sender">事件源</param>
         /// <param name="e">参数</param>
-        private void FKLR_Load(object sender, EventArgs e)
+        private void PlannedRepaymentEntryForm_Load(object sender, EventArgs e)
         {
             // GNFLAG must be set before the form loads, because visibility is decided only here.
             if (GNFLAG == "LR")
@@ -1936,7 +1936,7 @@ namespace Zalsatix.Controls.ProjectManagement
             this.Name = "PlannedRepaymentEntryForm";
             this.ShowInTaskbar = false;
             this.Text = "按计划还款录入";
-            this.Load += new System.EventHandler(this.FKLR_Load);
+            this.Load += new System.EventHandler(this.PlannedRepaymentEntryForm_Load);
             this.Controls.SetChildIndex(this.barDockControlTop, 0);
             this.Controls.SetChildIndex(this.barDockControlBottom, 0);
             this.Controls.SetChildIndex(this.barDockControlRight, 0);

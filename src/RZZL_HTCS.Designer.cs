@@ -1178,7 +1178,7 @@ namespace Zalsatix.Controls.ProjectManagement
             Name = "RZZL_HTCS";
             Text = "合同还款记录";
             FormClosing += new FormClosingEventHandler(RZZL_HTCS_FormClosing);
-            Load += new EventHandler(NBTJ_HTLRFrm_Load);
+            Load += new EventHandler(RZZL_HTCS_Load);
             Controls.SetChildIndex(barDockControlTop, 0);
             Controls.SetChildIndex(barDockControlBottom, 0);
             Controls.SetChildIndex(barDockControlRight, 0);

@@ -752,7 +752,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// BeginInvoke, so it runs after Load returns instead of tearing the form down inside its
         /// own Load handler.
         /// </summary>
-        private void NBTJ_HTLRFrm_Load(object sender, EventArgs e)
+        private void RZZL_HTCS_Load(object sender, EventArgs e)
         {
             // Processes queued window messages before the blocking configuration and web-service
             // calls below.

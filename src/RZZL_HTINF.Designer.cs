@@ -1377,8 +1377,8 @@ namespace Zalsatix.Controls.ProjectManagement
             LookAndFeel.UseDefaultLookAndFeel = false;
             Name = "RZZL_HTINF";
             Text = "融资租赁合同信息";
-            FormClosing += new FormClosingEventHandler(NBTJ_HTLRFrm_FormClosing);
-            Load += new EventHandler(YHJK_HTLLORZTFrm_Load);
+            FormClosing += new FormClosingEventHandler(RZZL_HTINF_FormClosing);
+            Load += new EventHandler(RZZL_HTINF_Load);
             Controls.SetChildIndex(barDockControlTop, 0);
             Controls.SetChildIndex(barDockControlBottom, 0);
             Controls.SetChildIndex(barDockControlRight, 0);

@@ -212,7 +212,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// GNFLAG "LLWH" hides the status tab, "ZTBG" hides the rate tab, and any other value keeps
         /// both. setUI still runs when the contract read fails.
         /// </summary>
-        private void YHJK_HTLLORZTFrm_Load(object sender, EventArgs e)
+        private void RZZL_HTINF_Load(object sender, EventArgs e)
         {
             // Lets queued window messages run before the data load.
             System.Windows.Forms.Application.DoEvents();
@@ -256,7 +256,7 @@ namespace Zalsatix.Controls.ProjectManagement
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void NBTJ_HTLRFrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void RZZL_HTINF_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

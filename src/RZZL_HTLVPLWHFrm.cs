@@ -212,7 +212,7 @@ namespace Zalsatix.Controls.ProjectManagement
             base.ShowInTaskbar = false;
             this.Text = "批量变更";
             base.TopMost = true;
-            base.Load += new EventHandler(this.YHJK_HTLV_PLBGFrm_Load);
+            base.Load += new EventHandler(this.RZZL_HTLVPLWHFrm_Load);
             this.groupControl.EndInit();
             this.groupControl.ResumeLayout(false);
             this.groupControl.PerformLayout();
@@ -331,7 +331,7 @@ namespace Zalsatix.Controls.ProjectManagement
             }
         }
 
-        private void YHJK_HTLV_PLBGFrm_Load(object sender, EventArgs e)
+        private void RZZL_HTLVPLWHFrm_Load(object sender, EventArgs e)
         {
             try
             {

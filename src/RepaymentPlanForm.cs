@@ -101,7 +101,7 @@ namespace Zalsatix.Controls.ProjectManagement
         #endregion
 
         #region 加载事件
-        private void FKLR_Load(object sender, EventArgs e)
+        private void RepaymentPlanForm_Load(object sender, EventArgs e)
         {
             _server = new Zalsatix.Controls.ProjectManagement.ZJGL_RZZL_HKWebSer.ZJGL_RZZL_HKWebSer();
             _server.Url = Zalsatix.ZJGL.Client.PublicCom.ClientURLReset.ResetService(_server);
@@ -1141,7 +1141,7 @@ namespace Zalsatix.Controls.ProjectManagement
             this.Name = "RepaymentPlanForm";
             this.ShowInTaskbar = false;
             this.Text = "还款计划维护";
-            this.Load += new System.EventHandler(this.FKLR_Load);
+            this.Load += new System.EventHandler(this.RepaymentPlanForm_Load);
             this.Controls.SetChildIndex(this.barDockControlTop, 0);
             this.Controls.SetChildIndex(this.barDockControlBottom, 0);
             this.Controls.SetChildIndex(this.barDockControlRight, 0);

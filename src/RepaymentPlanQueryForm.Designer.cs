@@ -1765,9 +1765,9 @@ namespace Zalsatix.Controls.ProjectManagement
             LookAndFeel.UseDefaultLookAndFeel = false;
             Name = "RepaymentPlanQueryForm";
             Text = "融资租赁合同登记";
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(NBTJ_HTLRFrm_FormClosing);
-            Load += new System.EventHandler(NBTJ_HTLRFrm_Load);
-            Shown += new System.EventHandler(YHJK_HTLRFrm_Shown);
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(RepaymentPlanQueryForm_FormClosing);
+            Load += new System.EventHandler(RepaymentPlanQueryForm_Load);
+            Shown += new System.EventHandler(RepaymentPlanQueryForm_Shown);
             Controls.SetChildIndex(this.barDockControlTop, 0);
             Controls.SetChildIndex(this.barDockControlBottom, 0);
             Controls.SetChildIndex(this.barDockControlRight, 0);

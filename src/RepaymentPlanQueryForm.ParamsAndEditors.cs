@@ -386,7 +386,7 @@ namespace Zalsatix.Controls.ProjectManagement
 
 		#region
 
-		private void NBTJ_HTLRFrm_Load(object sender, System.EventArgs e)
+		private void RepaymentPlanQueryForm_Load(object sender, System.EventArgs e)
 		{
 
 			// Lets pending paint messages run so the form draws before the data load.
@@ -420,7 +420,7 @@ namespace Zalsatix.Controls.ProjectManagement
 			}
 		}
 
-		private void NBTJ_HTLRFrm_FormClosing(object sender, FormClosingEventArgs e)
+		private void RepaymentPlanQueryForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 
 		}
@@ -857,7 +857,7 @@ namespace Zalsatix.Controls.ProjectManagement
 			}
 		}
 
-		private void YHJK_HTLRFrm_Shown(object sender, EventArgs e)
+		private void RepaymentPlanQueryForm_Shown(object sender, EventArgs e)
 		{
 			string errMsg = "";
 			try
