@@ -624,12 +624,9 @@ namespace Zalsatix.Controls.ProjectManagement
         #region 操作区
 
 
-        private bool lastSaveSucceeded;
-
         private void btn_save_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string WarningInfo = "";
-            lastSaveSucceeded = false;
 
             try
             {
@@ -649,7 +646,6 @@ namespace Zalsatix.Controls.ProjectManagement
                 if (!DataHandle.DataSetHasChanges(UI_HTZT_DS, UI_HTZT_DS_OLD))
                 {
                     MessageBoxEx.Show("数据没有改变!不需要保存", MessageStyle.Information);
-                    lastSaveSucceeded = true;
                     return;
                 }
 
@@ -660,7 +656,6 @@ namespace Zalsatix.Controls.ProjectManagement
                 }
                 else
                 {
-                    lastSaveSucceeded = true;
                     MessageBoxEx.Show("保存成功！", MessageStyle.Information);
                 }
             }
@@ -695,9 +690,9 @@ namespace Zalsatix.Controls.ProjectManagement
                         // UI_HTZT_DS_OLD.
                         SELECTDR.AcceptChanges();
                         // btn_save_ItemClick reports its own outcome, and the review stops when
-                        // that save did not succeed.
+                        // the changes are still unsaved after it.
                         btn_save_ItemClick(null, null);
-                        if (!lastSaveSucceeded) { return; }
+                        if (DataHandle.DataSetHasChanges(UI_HTZT_DS, UI_HTZT_DS_OLD)) { return; }
                     }
                     else if (RESULT == DialogResult.Cancel)
                     {
@@ -755,7 +750,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     {
                         SELECTDR.AcceptChanges();
                         btn_save_ItemClick(null, null);
-                        if (!lastSaveSucceeded) { return; }
+                        if (DataHandle.DataSetHasChanges(UI_HTZT_DS, UI_HTZT_DS_OLD)) { return; }
                     }
                     else if (RESULT == DialogResult.Cancel)
                     {
