@@ -78,14 +78,13 @@ namespace Zalsatix.Controls.ProjectManagement
                 }
 
                 // These settings come after the branch and apply to every account editor. They are
-                // written onto the shared accountHelp instance each time, so nothing carries over
-                // from the editor that used it last.
+                // written onto the shared accountHelp instance each time, so none of them carries
+                // over from the editor that used it last; the branch has set WhereSql.
                 accountHelp.ZHZ = "";
                 accountHelp.ZHZGLF = "0";
                 accountHelp.Oprater = base.UserInfo.UserID;
                 accountHelp.NWBZ = bankaccountflag;
                 accountHelp.DYKM = "";
-                accountHelp.WhereSql = "";
                 accountHelp.ZHBH = "";
                 accountHelp.ZHFL = "";
                 accountHelp.ZHGLDWF = "0";
@@ -189,7 +188,6 @@ namespace Zalsatix.Controls.ProjectManagement
                     accountHelp.Oprater = base.UserInfo.UserID;
                     accountHelp.NWBZ = bankaccountflag;
                     accountHelp.DYKM = "";
-                    accountHelp.WhereSql = "";
                     accountHelp.ZHBH = "";
                     accountHelp.ZHFL = "";
                     accountHelp.ZHGLDWF = "0";

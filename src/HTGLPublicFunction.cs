@@ -39,7 +39,11 @@ namespace Zalsatix.Controls.ProjectManagement
             }
             string strErr = string.Empty;
             DataSet poDataSet = new DataSet();
-            FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr);
+            if (!FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr))
+            {
+                MessageBoxEx.Show(strErr, MessageStyle.Prompt);
+                return;
+            }
             DataRow null_row = poDataSet.Tables[0].NewRow();
             null_row[0] = "";
             null_row[1] = "";
@@ -76,7 +80,11 @@ namespace Zalsatix.Controls.ProjectManagement
 
             string strErr = string.Empty;
             DataSet poDataSet = new DataSet();
-            FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr);
+            if (!FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr))
+            {
+                MessageBoxEx.Show(strErr, MessageStyle.Prompt);
+                return;
+            }
             DataRow null_row = poDataSet.Tables[0].NewRow();
             for (int i = 0; i < poDataSet.Tables[0].Columns.Count; i++)
             {
@@ -130,7 +138,11 @@ namespace Zalsatix.Controls.ProjectManagement
             }
             string strErr = string.Empty;
             DataSet poDataSet = new DataSet();
-            FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr);
+            if (!FunctionClient.GetDataSetByParams(psFieldNames, psTables, psWhere, ref poDataSet, ref strErr))
+            {
+                MessageBoxEx.Show(strErr, MessageStyle.Prompt);
+                return;
+            }
             DataRow null_row = poDataSet.Tables[0].NewRow();
             null_row[0] = "";
             null_row[1] = "";

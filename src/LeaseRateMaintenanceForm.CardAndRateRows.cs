@@ -188,9 +188,9 @@ namespace Zalsatix.Controls.ProjectManagement
             {
                 return;
             }
-            // Indexes the table by the grid's row handle, so the grid's row order must match the
-            // table's row order.
-            DataRow dr = this.uiDataSet.Tables["LVLIST"].Rows[this.gvListLl.FocusedRowHandle];
+            // The grid's row handle is turned into its row, so a sorted or filtered grid reads the
+            // row it shows.
+            DataRow dr = this.gvListLl.GetDataRow(this.gvListLl.FocusedRowHandle);
             colChangeReason.OptionsColumn.AllowEdit = false;
             colChangeReason.OptionsColumn.AllowFocus = false;
             GCLV_LV.OptionsColumn.AllowEdit = false;
@@ -347,7 +347,7 @@ namespace Zalsatix.Controls.ProjectManagement
         {
             if (e.Column == GCLV_SXRQ)
             {
-                DataRow dr = this.uiDataSet.Tables["LVLIST"].Rows[this.gvListLl.FocusedRowHandle];
+                DataRow dr = this.gvListLl.GetDataRow(this.gvListLl.FocusedRowHandle);
                 // Stored as a zero-padded yyyy-MM-dd string, so month 3 day 5 ends in "-03-05". A
                 // null value converts to DateTime.MinValue and gives "0001-01-01". The focused row
                 // is the one written to, so the edited cell must belong to it.

@@ -133,8 +133,9 @@ namespace Zalsatix.Controls.ProjectManagement
                 MessageBoxEx.Show(msg, MessageStyle.Warn);
                 return;
             }
-            // With no history, LVLIST is kept but emptied, so the later branches still find it.
-            if (resds.Tables[0].Rows.Count == 0)
+            // With no history, an LVLIST already held is kept but emptied; a first load creates it
+            // below even when empty, so the later branches always find it.
+            if (resds.Tables[0].Rows.Count == 0 && uiDataSet.Tables.Contains("LVLIST"))
             {
                 gridLvList.DataSource = null;
                 if (uiDataSet.Tables.Contains("LVLIST"))
@@ -383,7 +384,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     return;
                 }
                 //activerow
-                System.Data.DataRow dr = uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle];
+                System.Data.DataRow dr = gvListLl.GetDataRow(gvListLl.FocusedRowHandle);
                 //检查改记录是否为新增加数据，退出返回真
                 if (dr["ZJRZZLLL_NM"].ToString() == "")
                 {
@@ -438,7 +439,7 @@ namespace Zalsatix.Controls.ProjectManagement
                     return;
                 }
                 //activerow
-                System.Data.DataRow dr = uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle];
+                System.Data.DataRow dr = gvListLl.GetDataRow(gvListLl.FocusedRowHandle);
                 //检查改记录是否为新增加数据，退出返回真
                 if (dr["ZJRZZLLL_NM"].ToString() == "")
                 {
@@ -520,12 +521,19 @@ namespace Zalsatix.Controls.ProjectManagement
                 int rc = uiDataSet.Tables["LVLIST"].Rows.Count;
                 // The effective date defaults to the day after the latest date already held for
                 // the same kind as the last row, so the date check in checkLl passes as it stands.
-                dr["ZJRZZLLL_SXRQ"] = System.Convert.ToDateTime(uiDataSet.Tables["LVLIST"].Compute("MAX(ZJRZZLLL_SXRQ)", string.Format(" ZJRZZLLL_LLZL = '{0}'     ", uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"])).ToString()).AddDays(1).ToString("yyyy-MM-dd");
-                dr["ZJRZZLLL_LLZL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"];
+                // A first row, with no row to copy, leaves date, kind and rate to the user.
+                if (rc > 0)
+                {
+                    dr["ZJRZZLLL_SXRQ"] = System.Convert.ToDateTime(uiDataSet.Tables["LVLIST"].Compute("MAX(ZJRZZLLL_SXRQ)", string.Format(" ZJRZZLLL_LLZL = '{0}'     ", uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"])).ToString()).AddDays(1).ToString("yyyy-MM-dd");
+                    dr["ZJRZZLLL_LLZL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"];
+                }
                 // The rate type comes from the contract; kind and rate are copied from the last
                 // row.
                 dr["ZJRZZLLL_LLLX"] = drCard["ZJRZZLHT_LVLX"];
-                dr["ZJRZZLLL_LL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LL"];
+                if (rc > 0)
+                {
+                    dr["ZJRZZLLL_LL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LL"];
+                }
                 dr["ZJRZZLLL_ZDR"] = this.UserInfo.UserName;
                 dr["ZJRZZLLL_FHR"] = "";
                 dr["ZJRZZLLL_BGRQ"] = DateTime.Today.ToString("yyyy-MM-dd");
@@ -564,14 +572,14 @@ namespace Zalsatix.Controls.ProjectManagement
                     return;
                 }
                 //检查改记录是否为已经复核的数据，退出返回真
-                string fhr = uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle]["ZJRZZLLL_FHR"].ToString();
+                string fhr = gvListLl.GetDataRow(gvListLl.FocusedRowHandle)["ZJRZZLLL_FHR"].ToString();
                 // Approved rows cannot be deleted; their approval has to be withdrawn first.
                 if (fhr != "")
                 {
                     MessageBoxEx.Show("已经复核不能删除！");
                     return;
                 }
-                string NM = uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle]["ZJRZZLLL_NM"].ToString();
+                string NM = gvListLl.GetDataRow(gvListLl.FocusedRowHandle)["ZJRZZLLL_NM"].ToString();
                 // Rows without NM are only local, so they are removed without a server call.
                 if (NM != "")
                 {
@@ -583,7 +591,7 @@ namespace Zalsatix.Controls.ProjectManagement
                         return;
                     }
                 }
-                uiDataSet.Tables["LVLIST"].Rows[gvListLl.FocusedRowHandle].Delete();
+                gvListLl.GetDataRow(gvListLl.FocusedRowHandle).Delete();
                 // AcceptChanges removes the deleted row from the table. The stored row leaves the
                 // snapshot too, so other unsaved edits still count as changes.
                 uiDataSet.Tables["LVLIST"].AcceptChanges();

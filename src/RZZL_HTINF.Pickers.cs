@@ -91,7 +91,6 @@ namespace Zalsatix.Controls.ProjectManagement
                 accountHelp.Oprater = base.UserInfo.UserID;
                 accountHelp.NWBZ = NWBZ;
                 accountHelp.DYKM = "";
-                accountHelp.WhereSql = "";
                 accountHelp.ZHBH = "";
                 accountHelp.ZHFL = "";
                 accountHelp.ZHGLDWF = "0";    //是否过滤账户所属单位 为0表示是过滤 为1表示不过滤
@@ -185,7 +184,6 @@ namespace Zalsatix.Controls.ProjectManagement
                     accountHelp.Oprater = base.UserInfo.UserID;
                     accountHelp.NWBZ = NWBZ;
                     accountHelp.DYKM = "";
-                    accountHelp.WhereSql = "";
                     accountHelp.ZHBH = "";
                     accountHelp.ZHFL = "";
                     accountHelp.ZHGLDWF = "0";    //是否过滤账户所属单位 为0表示是过滤 为1表示不过滤

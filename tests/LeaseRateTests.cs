@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTab;
 using Xunit;
@@ -324,6 +325,45 @@ namespace Zalsatix.Controls.ProjectManagement.Tests
             Ui.Click(form, "退出");
             Assert.Equal("融资租赁合同利率数据改变 \r\n 是否保存！", Ui.Answer("No"));
             Assert.True(Closed());
+        }
+
+        [Fact]
+        public void AFirstChangeIsAddedToAContractWithoutRateHistory()
+        {
+            string htnm = Reviewed("T-LV9-A")[0];
+            string err = "";
+            Assert.True(FunctionClient.Execute("delete from ZJRZZLLL where ZJRZZLLL_HTNM = @p0", ref err, htnm), err);
+            Open("T-LV9-A");
+            Ui.Click(form, "增加");
+            Ui.Idle();
+            Assert.Equal("1   年利率   操作员  " + DateTime.Today.ToString("yyyy-MM-dd"), Shown("gridLvList").Single());
+            DataGridView grid = Grid("gridLvList");
+            Rectangle kind = Ui.Run(() => grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "ZJRZZLLL_LLZL").Index, 0, false));
+            Ui.RealClick(grid, kind.X + kind.Width / 2, kind.Y + kind.Height / 2);
+            Ui.RealKeys("F4", "Down", "Return");
+            TypeInCell(0, "ZJRZZLLL_LL", "5.5");
+            TypeInCell(0, "ZJRZZLLL_SXRQ", "2025-02-01");
+            Assert.Equal("保存成功！", Press("保存"));
+            Assert.Equal("1 20250201 1 Y 5.500000  1", Stored(htnm));
+        }
+
+        [Fact]
+        public void ALookupWhoseQueryFailsShowsTheServersError()
+        {
+            HTGLPublicFunction lookups = new HTGLPublicFunction();
+            LookUpEdit editor = Ui.Run(() => new LookUpEdit());
+            RepositoryItemLookUpEdit item = Ui.Run(() => new RepositoryItemLookUpEdit());
+            Action[] overloads = {
+                () => lookups.CSLookUpEditData("F_BH, F_MC", "NO_SUCH_TABLE", "", "F_MC", "F_BH", ref editor),
+                () => lookups.CSLookUpEditData("F_BH, F_MC", "NO_SUCH_TABLE", "", "F_MC", "F_BH", "F_BH,F_MC", "编号,名称", ref editor),
+                () => lookups.CSLookUpEditData("F_BH, F_MC", "NO_SUCH_TABLE", "", "F_MC", "F_BH", ref item) };
+            foreach (Action lookup in overloads)
+            {
+                Exception thrown = null;
+                Ui.Post(() => { try { lookup(); } catch (Exception e) { thrown = e; } });
+                Assert.Contains("no_such_table", Ui.Answer("OK"));
+                Assert.Null(thrown);
+            }
         }
     }
 }
