@@ -526,14 +526,11 @@ namespace Zalsatix.Controls.ProjectManagement
                 {
                     dr["ZJRZZLLL_SXRQ"] = System.Convert.ToDateTime(uiDataSet.Tables["LVLIST"].Compute("MAX(ZJRZZLLL_SXRQ)", string.Format(" ZJRZZLLL_LLZL = '{0}'     ", uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"])).ToString()).AddDays(1).ToString("yyyy-MM-dd");
                     dr["ZJRZZLLL_LLZL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LLZL"];
+                    dr["ZJRZZLLL_LL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LL"];
                 }
                 // The rate type comes from the contract; kind and rate are copied from the last
                 // row.
                 dr["ZJRZZLLL_LLLX"] = drCard["ZJRZZLHT_LVLX"];
-                if (rc > 0)
-                {
-                    dr["ZJRZZLLL_LL"] = uiDataSet.Tables["LVLIST"].Rows[rc - 1]["ZJRZZLLL_LL"];
-                }
                 dr["ZJRZZLLL_ZDR"] = this.UserInfo.UserName;
                 dr["ZJRZZLLL_FHR"] = "";
                 dr["ZJRZZLLL_BGRQ"] = DateTime.Today.ToString("yyyy-MM-dd");
